@@ -1,0 +1,25 @@
+using System;
+using System.Linq;
+
+namespace TORTEZO.Framework.Base.Cotea
+{
+    public class R33Interval
+    {
+        public double Min;
+        public double Max;
+        public double Valeur;
+
+        /// <summary>
+        /// Reads "Min|Max|Valeur"; values that cannot be parsed stay 0, and fewer than three parts
+        /// throw.
+        /// </summary>
+        public R33Interval(string s)
+        {
+            var parts = s.Split('|');
+            double.TryParse(parts[0], out this.Min);
+            double.TryParse(parts[1],out this.Max);
+            double.TryParse(parts[2],out this.Valeur);
+        }
+
+    }
+}
