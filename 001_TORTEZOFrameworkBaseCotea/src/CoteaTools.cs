@@ -14,7 +14,7 @@ namespace TORTEZO.Framework.Base.Cotea
         /// Condition letters are replaced by the match numbers and the text is then evaluated as a
         /// boolean expression; an empty condition counts as not validated.
         /// </summary>
-        public static bool IsBetValidated(CoteaMatchWithIntegerData Match, string condition)
+        public static bool IsBetValidated(this CoteaMatchWithIntegerData Match, string condition)
         {
             
             if (!string.IsNullOrEmpty(condition))

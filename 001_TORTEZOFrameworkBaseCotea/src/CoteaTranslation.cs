@@ -114,7 +114,7 @@ namespace TORTEZO.Framework.Base.Cotea
         /// <summary>
         /// The separator argument is not passed on, so the result always uses single spaces.
         /// </summary>
-        public static string TranslatedDate(DateTime d, string separator = " ")
+        public static string TranslatedDate(this DateTime d, string separator = " ")
         {
             if (LanguageResources.IsCurrentLangageArabic)
             {
