@@ -53,11 +53,15 @@ namespace Cotea.Tests
         public static List<string> Texts(string code) => Enumerable.Range(0, 186).Select(i => code + i).ToList();
 
         /// <summary>
-        /// A started engine: language from the device language, parameters loaded and the server
-        /// applied, time zone set.
+        /// A started engine: language from the device language (the saved choice when
+        /// keepSavedLanguage), parameters loaded and the server applied, time zone set.
         /// </summary>
-        public static CoteaEngine Start(string deviceLang = "fr", string server = "http://127.0.0.1:1", Dictionary<string, string> parameters = null)
+        public static CoteaEngine Start(string deviceLang = "fr", string server = "http://127.0.0.1:1", Dictionary<string, string> parameters = null, bool keepSavedLanguage = false)
         {
+            if (!keepSavedLanguage)
+            {
+                ForgetLanguage();
+            }
             AppParamaters.defaultserver = server;
             var engine = new CoteaEngine
             {

@@ -10,14 +10,13 @@ namespace Cotea.Tests
         [Fact]
         public void DeviceLanguageChoosesTheTextsOnFirstRunAndTheSavedChoiceAfter()
         {
-            CoteaApp.ForgetLanguage();
             CoteaApp.Start("AR");
             Assert.True(LanguageResources.IsCurrentLangageArabic);
             Assert.Equal("Ar0", LanguageResources.ChoicesLimit);
             Assert.Equal("2", File.ReadAllText(CoteaFilesPaths.LangauageSettingsFilePath));
 
             // Saved settings win over the device language.
-            var engine = CoteaApp.Start("fr");
+            var engine = CoteaApp.Start("fr", keepSavedLanguage: true);
             Assert.Equal("Ar1", LanguageResources.ErrorLoadingTicket);
 
             LanguageResources.SetCurrentLangage(0, 1, 2, engine);
@@ -30,14 +29,13 @@ namespace Cotea.Tests
         [Fact]
         public void AnUnknownDeviceLanguageOrAnEmptySavedFileGivesEnglish()
         {
-            CoteaApp.ForgetLanguage();
             CoteaApp.Start("fr-FR");
             Assert.Equal(LangageEnum.English, LanguageResources.CurrentLangage);
             Assert.Equal("En0", LanguageResources.ChoicesLimit);
 
             // One empty settings file resets all three choices to the device language.
             File.WriteAllText(CoteaFilesPaths.TeamsLangauageSettingsFilePath, "");
-            CoteaApp.Start("ar");
+            CoteaApp.Start("ar", keepSavedLanguage: true);
             Assert.Equal(2, LanguageResources.BetsCurrentLangage);
         }
     }
