@@ -91,12 +91,20 @@ namespace Android.Runtime {
 			var register = type.GetCustomAttribute<RegisterAttribute> (false);
 			if (register?.DoNotGenerateAcw == true)
 				return JavaClass.Get (register.Name);
-			string name = register?.Name ?? (type.Namespace ?? "").ToLowerInvariant ().Replace ('.', '/') + "/" + type.Name.Replace ('+', '_');
+			string name = register?.Name ?? AcwName (type);
 			var interfaces = type.GetInterfaces ()
 				.Select (i => i.GetCustomAttribute<RegisterAttribute> (false)?.Name)
 				.OfType<string> ()
 				.ToArray ();
 			return JavaClass.Define (name, ClassFor (type.BaseType!).Name, interfaces);
+		}
+
+		// "namespace/Outer_Inner" for a caller's type without a Register name.
+		static string AcwName (Type type)
+		{
+			string ns = type.Namespace ?? "";
+			string name = type.FullName!.Substring (ns.Length == 0 ? 0 : ns.Length + 1).Replace ('+', '_');
+			return ns.ToLowerInvariant ().Replace ('.', '/') + "/" + name;
 		}
 
 		// Makes `peer` the managed peer of the object behind `handle` when it has none yet.

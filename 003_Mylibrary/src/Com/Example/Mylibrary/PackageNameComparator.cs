@@ -1,5 +1,6 @@
 using System;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Com.Example.Mylibrary {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.example.mylibrary']/interface[@name='PackageNameComparator']"

@@ -1,0 +1,28 @@
+// Stands in for the Android runtime (Mono.Android / Java.Interop); not the real one.
+// A Java exception as it reaches C#: Message is the Java exception's message.
+using System;
+using System.Collections.Generic;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Java.Lang {
+	[Register ("java/lang/Throwable", DoNotGenerateAcw = true)]
+	public partial class Throwable : Exception, IJavaObject, IJavaPeerable {
+		internal Throwable (IntPtr handle, string? message)
+			: base (message)
+		{
+			Handle = handle;
+		}
+
+		internal Throwable (IntPtr javaReference, JniHandleOwnership transfer)
+			: this (javaReference, (string?) ((JavaObject) JavaVM.FromHandle (javaReference)!).Fields.GetValueOrDefault ("message"))
+		{
+		}
+
+		public IntPtr Handle { get; }
+
+		public void Dispose ()
+		{
+		}
+	}
+}
