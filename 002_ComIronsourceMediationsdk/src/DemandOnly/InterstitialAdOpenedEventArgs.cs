@@ -1,0 +1,13 @@
+namespace Com.Ironsource.Mediationsdk.DemandOnly {
+	public class InterstitialAdOpenedEventArgs : global::System.EventArgs {
+		/// <summary>
+		/// Carries the instance id of the demand-only interstitial.
+		/// </summary>
+		public InterstitialAdOpenedEventArgs (string? p0)
+		{
+			this.p0 = p0;
+		}
+
+		string? p0;
+	}
+}
