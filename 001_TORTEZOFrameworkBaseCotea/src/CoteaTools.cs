@@ -135,7 +135,7 @@ namespace TORTEZO.Framework.Base.Cotea
             }
             if (co == null)
             {
-                co = Match.Odds.FirstOrDefault(o => o.ID == ClickedOddId).Copy();
+                co = Match.Markets.FirstOrDefault(m => m.FixedID == ClickedOddMarketID).Odds.FirstOrDefault(o => o.ID == ClickedOddId).Copy();
                 // A non-negative index means the market now holds the clicked odd.
                 indexOfUpdateMatchPick = betPickToUpdtate.Markets.FindIndex(m => m.FixedID == ClickedOddMarketID);
                 filtre.Odds.Clear();
