@@ -230,7 +230,7 @@ namespace R33Server
 					}
 					else if (date == "")
 					{
-						var dates = new JsonArray(Directory.GetDirectories(tournament).Select(d => (JsonNode)Path.GetFileName(d)).Order().ToArray());
+						var dates = new JsonArray(Directory.GetDirectories(tournament).Select(Path.GetFileName).Order().Select(d => (JsonNode)d).ToArray());
 						Write(response, new JsonObject { ["dates"] = dates }.ToJsonString());
 					}
 					else

@@ -149,19 +149,22 @@ namespace Bindings.Tests {
 		public void LevelPlayRewardedVideoCallbacksCarryAdInfo ()
 		{
 			IronSource.SetSegment (new IronSourceSegment ());
+			string info = "REWARDED_VIDEO ironSource ironSource 0.01";
+			// The manual listener, set before init as the SDK asks, is told no availability.
+			var manual = new LevelPlayManualRewardedVideo ();
+			IronSource.SetLevelPlayRewardedVideoManualListener (manual);
+			IronSource.Init (activity, Key);
+			IronSource.LoadRewardedVideo ();
+			IronSource.ShowRewardedVideo ("Home");
+			Assert.Equal (new [] { "ready " + info, "opened " + info, $"rewarded Home {info}", "closed " + info }, manual.Calls);
+			IronSource.SetLevelPlayRewardedVideoManualListener (null);
+
 			var auto = new LevelPlayRewardedVideo ();
 			IronSource.SetLevelPlayRewardedVideoListener (auto);
 			IronSource.Init (activity, Key);
 			IronSource.ShowRewardedVideo ("Home");
-			string info = "REWARDED_VIDEO ironSource ironSource 0.01";
 			Assert.Equal (new [] { "available " + info, "opened " + info, $"rewarded Home {info}", "closed " + info }, auto.Calls);
-
-			var manual = new LevelPlayManualRewardedVideo ();
-			IronSource.SetLevelPlayRewardedVideoManualListener (manual);
-			IronSource.LoadRewardedVideo ();
-			Assert.Equal (new [] { "ready " + info }, manual.Calls);
-			Assert.Equal (4, auto.Calls.Count);
-			IronSource.SetLevelPlayRewardedVideoManualListener (null);
+			IronSource.SetLevelPlayRewardedVideoListener (null);
 		}
 
 		[Fact]
@@ -188,14 +191,14 @@ namespace Bindings.Tests {
 			IronSource.SetISDemandOnlyRewardedVideoListener (video);
 
 			IronSource.LoadISDemandOnlyInterstitial (activity, "i1");
-			IronSource.LoadISDemandOnlyInterstitialWithAdm (activity, "i2", "<adm>");
+			IronSource.LoadISDemandOnlyInterstitialWithAdm (activity, serverData: "<adm>", instanceId: "i2");
 			Assert.True (IronSource.IsISDemandOnlyInterstitialReady ("i2"));
 			IronSource.ShowISDemandOnlyInterstitial ("i1");
 			IronSource.ShowISDemandOnlyInterstitial ("i1");
 			Assert.False (IronSource.IsISDemandOnlyInterstitialReady ("i1"));
 			Assert.Equal (new [] { "ready i1", "ready i2", "opened i1", "closed i1", "show-failed i1 509: No ads to show" }, interstitial.Calls);
 
-			IronSource.LoadISDemandOnlyRewardedVideoWithAdm (activity, "r1", "<adm>");
+			IronSource.LoadISDemandOnlyRewardedVideoWithAdm (activity, serverData: "<adm>", instanceId: "r1");
 			Assert.True (IronSource.IsISDemandOnlyRewardedVideoAvailable ("r1"));
 			IronSource.ShowISDemandOnlyRewardedVideo ("r1");
 			IronSource.LoadISDemandOnlyRewardedVideo (activity, "r2");

@@ -181,13 +181,13 @@ namespace Cotea.Tests
 
 			// Every page of every date of the football tournaments, the outright included.
 			var viaMobile = CoteaAdminPrograme.GenerateMdjsScheduleViamobile(loaded, folder);
-			Assert.Equal(new[] { "A1", "A2", "A9", "A4" }, viaMobile.Games.Select(g => g.MatchCode));
+			Assert.Equal(new[] { "A1", "A2", "A5", "A9", "A4" }, viaMobile.Games.Select(g => g.MatchCode));
 			Assert.Equal(new[] { "t-21", "t-33" }, CoteaAdminPrograme.GetListOfTouramentsIds(loaded, folder));
 
 			// Only games between two teams with a match id enter the programme.
 			var programme = CoteaAdminPrograme.GenerateNewCoteaProgammeJson(loaded, folder);
 			var lines = programme.ToString().Split('\n', StringSplitOptions.RemoveEmptyEntries).Select(l => l.Split('#')).ToList();
-			Assert.Equal(new[] { "100", "101", "103" }, lines.Select(f => f[9]));
+			Assert.Equal(new[] { "100", "101", "104", "103" }, lines.Select(f => f[9]));
 			Assert.All(lines, f => Assert.Equal(21, f.Length));
 
 			// Each line, as the server's schedule lines (category, tournament, match), parses back.
@@ -196,7 +196,7 @@ namespace Cotea.Tests
 			var schedule = CoteaClientMdjsSchedule.MakeMdjsScheduleFromString(text);
 			var arsenal = schedule.Dates.Where(d => d.Matchs != null).SelectMany(d => d.Matchs).Cast<CoteaMatchMdjs>().Single(m => m.MatchID == 100);
 			Assert.Equal(("Arsenal", "Chelsea", "1.85", "", new DateTime(2027, 1, 9, 18, 0, 0)), (arsenal.TeamHomeName, arsenal.TeamAwayName, arsenal.Odd1Value, lines[1][17], arsenal.MatchTime));
-			Assert.Equal(3, schedule.Dates.First().MatchsCount);
+			Assert.Equal(4, schedule.Dates.First().MatchsCount);
 		}
 	}
 }

@@ -133,9 +133,9 @@ namespace Android.Runtime {
 			Api (c, "destroyBanner.(Lcom/ironsource/mediationsdk/IronSourceBannerLayout;)V", args => ((JavaObject) args [0]!).Fields ["destroyed"] = true);
 			Api (c, "isBannerPlacementCapped.(Ljava/lang/String;)Z", args => false);
 
-			// Demand-only, by instance id (the ...WithAdm forms take the ad markup after the instance id).
+			// Demand-only, by instance id (the ...WithAdm forms take the ad markup before the instance id).
 			Api (c, "loadISDemandOnlyInterstitial.(Landroid/app/Activity;Ljava/lang/String;)V", args => LoadDemandOnlyInterstitial ((string) args [1]!));
-			Api (c, "loadISDemandOnlyInterstitialWithAdm.(Landroid/app/Activity;Ljava/lang/String;Ljava/lang/String;)V", args => LoadDemandOnlyInterstitial ((string) args [1]!));
+			Api (c, "loadISDemandOnlyInterstitialWithAdm.(Landroid/app/Activity;Ljava/lang/String;Ljava/lang/String;)V", args => LoadDemandOnlyInterstitial ((string) args [2]!));
 			Api (c, "isISDemandOnlyInterstitialReady.(Ljava/lang/String;)Z", args => demandOnlyInterstitials.Contains ((string) args [0]!));
 			Api (c, "showISDemandOnlyInterstitial.(Ljava/lang/String;)V", args => {
 				var id = (string) args [0]!;
@@ -146,7 +146,7 @@ namespace Android.Runtime {
 				return Impression (AdInfo ("INTERSTITIAL"), id);
 			});
 			Api (c, "loadISDemandOnlyRewardedVideo.(Landroid/app/Activity;Ljava/lang/String;)V", args => LoadDemandOnlyRewardedVideo ((string) args [1]!));
-			Api (c, "loadISDemandOnlyRewardedVideoWithAdm.(Landroid/app/Activity;Ljava/lang/String;Ljava/lang/String;)V", args => LoadDemandOnlyRewardedVideo ((string) args [1]!));
+			Api (c, "loadISDemandOnlyRewardedVideoWithAdm.(Landroid/app/Activity;Ljava/lang/String;Ljava/lang/String;)V", args => LoadDemandOnlyRewardedVideo ((string) args [2]!));
 			Api (c, "isISDemandOnlyRewardedVideoAvailable.(Ljava/lang/String;)Z", args => demandOnlyRewardedVideos.Contains ((string) args [0]!));
 			Api (c, "showISDemandOnlyRewardedVideo.(Ljava/lang/String;)V", args => {
 				var id = (string) args [0]!;
@@ -159,7 +159,7 @@ namespace Android.Runtime {
 			});
 			Api (c, "createBannerForDemandOnly.(Landroid/app/Activity;Lcom/ironsource/mediationsdk/ISBannerSize;)Lcom/ironsource/mediationsdk/demandOnly/ISDemandOnlyBannerLayout;", args => Layout ("demandOnly/ISDemandOnlyBannerLayout", args [1]));
 			Api (c, "loadISDemandOnlyBanner.(Landroid/app/Activity;Lcom/ironsource/mediationsdk/demandOnly/ISDemandOnlyBannerLayout;Ljava/lang/String;)V", args => demandOnlyBanners [(string) args [2]!] = (JavaObject?) args [1]);
-			Api (c, "loadISDemandOnlyBannerWithAdm.(Landroid/app/Activity;Lcom/ironsource/mediationsdk/demandOnly/ISDemandOnlyBannerLayout;Ljava/lang/String;Ljava/lang/String;)V", args => demandOnlyBanners [(string) args [2]!] = (JavaObject?) args [1]);
+			Api (c, "loadISDemandOnlyBannerWithAdm.(Landroid/app/Activity;Lcom/ironsource/mediationsdk/demandOnly/ISDemandOnlyBannerLayout;Ljava/lang/String;Ljava/lang/String;)V", args => demandOnlyBanners [(string) args [3]!] = (JavaObject?) args [1]);
 			Api (c, "destroyISDemandOnlyBanner.(Ljava/lang/String;)V", args => demandOnlyBanners.Remove ((string) args [0]!));
 			Api (c, "getISDemandOnlyBiddingData.(Landroid/content/Context;)Ljava/lang/String;", args => biddingData);
 
@@ -248,9 +248,11 @@ namespace Android.Runtime {
 			demandOnlyRewardedVideos.Clear ();
 			bool video = units.Contains ("REWARDED_VIDEO");
 			Tell ("RewardedVideoListener", "onRewardedVideoAvailabilityChanged", "(Z)V", video);
-			if (video)
+			// The LevelPlay manual listener shares the slot but has no availability callbacks.
+			bool availability = listeners.GetValueOrDefault ("LevelPlayRewardedVideoListener")?.Class.IsAssignableTo (Sdk + "sdk/LevelPlayRewardedVideoListener") == true;
+			if (availability && video)
 				Tell ("LevelPlayRewardedVideoListener", "onAdAvailable", $"({AdInfoType})V", AdInfo ("REWARDED_VIDEO"));
-			else
+			else if (availability)
 				Tell ("LevelPlayRewardedVideoListener", "onAdUnavailable", "()V");
 			Tell ("OfferwallListener", "onOfferwallAvailable", "(Z)V", units.Contains ("OFFERWALL"));
 			if (listener is JavaObject initialised)
