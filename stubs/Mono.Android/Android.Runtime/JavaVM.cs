@@ -1,6 +1,6 @@
 // Stands in for the Android runtime (Mono.Android / Java.Interop); not the real one.
 // The Java side of the stand-in: one table of Java values behind handles, object creation, and calls both ways
-// (Java code calling a method on an object whose peer is a C# object goes to C# through the member's Register connector).
+// (Java code calling an interface method on an object whose peer is a C# object goes to C# through the member's Register connector).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -123,73 +123,29 @@ namespace Android.Runtime {
 
 		internal static JavaClass ClassOf (object value)
 		{
-			return value switch {
-				JavaObject obj => obj.Class,
-				JavaClass => JavaClass.Get ("java/lang/Class"),
-				string => JavaClass.Get ("java/lang/String"),
-				object?[] => JavaClass.Get ("[Ljava/lang/Object;"),
-				List<object?> => JavaClass.Get ("java/util/ArrayList"),
-				Dictionary<object, object?> => JavaClass.Get ("java/util/HashMap"),
-				_ => JavaClass.Get ("java/lang/Object"),
-			};
+			return ((JavaObject) value).Class;
 		}
 
-		// The connector's Get...Handler, for the bound interface method or the bound class method (when a managed
-		// type below the binding overrides it) registered as `name` + `signature`; null when C# has no such member.
+		// The connector's Get...Handler for the bound interface method registered as `name` + `signature`;
+		// null when C# has no such member.
 		static MethodInfo? FindHandler (Type peerType, string name, string signature)
 		{
-			const BindingFlags all = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-			for (var t = peerType; t != null; t = t.BaseType) {
-				if (!IsBindingType (t))
-					continue;
-				foreach (var m in t.GetMethods (all | BindingFlags.DeclaredOnly)) {
-					var register = RegisterOf (m);
-					if (register == null || register.Name != name || register.Signature != signature)
-						continue;
-					var definition = m.GetBaseDefinition ();
-					bool overridden = peerType.GetMethods (all).Any (o => o.GetBaseDefinition () == definition && !IsBindingType (o.DeclaringType!));
-					return overridden ? ResolveConnector (register.Connector!, t) : null;
-				}
-			}
 			foreach (var i in peerType.GetInterfaces ()) {
 				foreach (var m in i.GetMethods ()) {
 					var register = m.GetCustomAttribute<RegisterAttribute> (false);
 					if (register != null && register.Name == name && register.Signature == signature)
-						return ResolveConnector (register.Connector!, i);
+						return ResolveConnector (register.Connector!);
 				}
 			}
 			return null;
 		}
 
-		// Register sits on the method, or on the property (getter / setter by the signature's return).
-		static RegisterAttribute? RegisterOf (MethodInfo m)
+		// "GetXHandler:Namespace.Type, Assembly", as the bound interfaces name their connectors.
+		static MethodInfo ResolveConnector (string connector)
 		{
-			var register = m.GetCustomAttribute<RegisterAttribute> (false);
-			if (register != null || !m.IsSpecialName)
-				return register;
-			var property = m.DeclaringType!.GetProperties (BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
-				.FirstOrDefault (p => p.GetMethod == m || p.SetMethod == m);
-			register = property?.GetCustomAttribute<RegisterAttribute> (false);
-			if (register?.Signature == null)
-				return null;
-			return (property!.SetMethod == m) == register.Signature.EndsWith (")V") ? register : null;
-		}
-
-		// "GetXHandler:Namespace.Type, Assembly", or "GetXHandler" on the registering type or one of its bases.
-		static MethodInfo ResolveConnector (string connector, Type registeringType)
-		{
-			const BindingFlags statics = BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
 			int colon = connector.IndexOf (':');
-			string handlerName = colon < 0 ? connector : connector.Substring (0, colon);
-			if (colon >= 0)
-				return Type.GetType (connector.Substring (colon + 1), true)!.GetMethod (handlerName, statics)
-					?? throw new MissingMethodException (connector);
-			for (var t = registeringType; t != null; t = t.BaseType) {
-				var handler = t.GetMethod (handlerName, statics);
-				if (handler != null)
-					return handler;
-			}
-			throw new MissingMethodException (registeringType.FullName, handlerName);
+			return Type.GetType (connector.Substring (colon + 1), true)!.GetMethod (connector.Substring (0, colon), BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)
+				?? throw new MissingMethodException (connector);
 		}
 
 		// The path Android takes: the handler's delegate, called with (jnienv, handle of target, JNI arguments).

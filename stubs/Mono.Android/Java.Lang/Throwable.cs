@@ -1,7 +1,6 @@
 // Stands in for the Android runtime (Mono.Android / Java.Interop); not the real one.
 // A Java exception as it reaches C#: Message is the Java exception's message.
 using System;
-using System.Collections.Generic;
 using Android.Runtime;
 using Java.Interop;
 
@@ -12,11 +11,6 @@ namespace Java.Lang {
 			: base (message)
 		{
 			Handle = handle;
-		}
-
-		internal Throwable (IntPtr javaReference, JniHandleOwnership transfer)
-			: this (javaReference, (string?) ((JavaObject) JavaVM.FromHandle (javaReference)!).Fields.GetValueOrDefault ("message"))
-		{
 		}
 
 		public IntPtr Handle { get; }

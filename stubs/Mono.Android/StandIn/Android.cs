@@ -22,8 +22,7 @@ namespace Android.Runtime {
 			JavaClass.Define ("org/json/JSONObject")
 				.Constructor ("(Ljava/lang/String;)V", (self, args) => self.Fields ["json"] = args [0])
 				.Method ("toString.()Ljava/lang/String;", (self, args) => self.Fields ["json"]);
-			JavaClass.Define ("java/lang/Number");
-			JavaClass.Define ("java/lang/Double", "java/lang/Number")
+			JavaClass.Define ("java/lang/Double")
 				.Method ("toString.()Ljava/lang/String;", (self, args) => DoubleToString ((double) self.Fields ["value"]!));
 		}
 

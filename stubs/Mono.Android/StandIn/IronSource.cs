@@ -1,4 +1,4 @@
-// Stands in for the ad SDK's Java classes; keeps the state it is given and fires the callbacks its names promise; no network, no real ads.
+// Stands in for the ad SDK's Java classes; keeps the state its answers need and fires the callbacks its names promise; no network, no real ads.
 // This file: the SDK's entry class IronSource (all static) and IntegrationHelper. Every call to IronSource is told to the
 // log listener as onLog(API, "method(arguments)", 1). An ad unit shows only when init named it (init without units: all).
 using System;
@@ -25,12 +25,8 @@ namespace Android.Runtime {
 		// The listener each set...Listener keeps, by its Java interface's simple name.
 		static readonly Dictionary<string, JavaObject?> listeners = new Dictionary<string, JavaObject?> ();
 		static readonly List<JavaObject> impressionListeners = new List<JavaObject> ();
-		// What the settings calls were given, by method name.
-		static readonly Dictionary<string, object?[]> settings = new Dictionary<string, object?[]> ();
-		static readonly Dictionary<string, JavaObject?> waterfalls = new Dictionary<string, JavaObject?> ();
 		static readonly HashSet<string> demandOnlyInterstitials = new HashSet<string> ();
 		static readonly HashSet<string> demandOnlyRewardedVideos = new HashSet<string> ();
-		static readonly Dictionary<string, JavaObject?> demandOnlyBanners = new Dictionary<string, JavaObject?> ();
 		static bool interstitialReady;
 		static int offerwallCredits;
 		static int auctions;
@@ -90,8 +86,8 @@ namespace Android.Runtime {
 			});
 			Api (c, "isRewardedVideoPlacementCapped.(Ljava/lang/String;)Z", args => false);
 			Api (c, "getRewardedVideoPlacementInfo.(Ljava/lang/String;)Lcom/ironsource/mediationsdk/model/Placement;", args => Placement ("model/Placement", (string?) args [0]));
-			Api (c, "setRewardedVideoServerParameters.(Ljava/util/Map;)V", args => Keep ("setRewardedVideoServerParameters", args));
-			Api (c, "clearRewardedVideoServerParameters.()V", args => settings.Remove ("setRewardedVideoServerParameters"));
+			Api (c, "setRewardedVideoServerParameters.(Ljava/util/Map;)V", args => null);
+			Api (c, "clearRewardedVideoServerParameters.()V", args => null);
 
 			// Interstitial.
 			Api (c, "loadInterstitial.()V", args => {
@@ -158,9 +154,9 @@ namespace Android.Runtime {
 				return Impression (AdInfo ("REWARDED_VIDEO"), id);
 			});
 			Api (c, "createBannerForDemandOnly.(Landroid/app/Activity;Lcom/ironsource/mediationsdk/ISBannerSize;)Lcom/ironsource/mediationsdk/demandOnly/ISDemandOnlyBannerLayout;", args => Layout ("demandOnly/ISDemandOnlyBannerLayout", args [1]));
-			Api (c, "loadISDemandOnlyBanner.(Landroid/app/Activity;Lcom/ironsource/mediationsdk/demandOnly/ISDemandOnlyBannerLayout;Ljava/lang/String;)V", args => demandOnlyBanners [(string) args [2]!] = (JavaObject?) args [1]);
-			Api (c, "loadISDemandOnlyBannerWithAdm.(Landroid/app/Activity;Lcom/ironsource/mediationsdk/demandOnly/ISDemandOnlyBannerLayout;Ljava/lang/String;Ljava/lang/String;)V", args => demandOnlyBanners [(string) args [3]!] = (JavaObject?) args [1]);
-			Api (c, "destroyISDemandOnlyBanner.(Ljava/lang/String;)V", args => demandOnlyBanners.Remove ((string) args [0]!));
+			Api (c, "loadISDemandOnlyBanner.(Landroid/app/Activity;Lcom/ironsource/mediationsdk/demandOnly/ISDemandOnlyBannerLayout;Ljava/lang/String;)V", args => null);
+			Api (c, "loadISDemandOnlyBannerWithAdm.(Landroid/app/Activity;Lcom/ironsource/mediationsdk/demandOnly/ISDemandOnlyBannerLayout;Ljava/lang/String;Ljava/lang/String;)V", args => null);
+			Api (c, "destroyISDemandOnlyBanner.(Ljava/lang/String;)V", args => null);
 			Api (c, "getISDemandOnlyBiddingData.(Landroid/content/Context;)Ljava/lang/String;", args => biddingData);
 
 			// Segment: its name is told to the segment listener and carried by every AdInfo after.
@@ -169,17 +165,16 @@ namespace Android.Runtime {
 				return Tell ("SegmentListener", "onSegmentReceived", $"({StringType})V", segmentName);
 			});
 
-			// Settings: kept as given.
+			// Settings: only told to the log listener.
 			foreach (var id in new [] {
 				"setUserId.(Ljava/lang/String;)V", "setConsent.(Z)V", "setMetaData.(Ljava/lang/String;Ljava/lang/String;)V", "setMetaData.(Ljava/lang/String;Ljava/util/List;)V",
 				"setMediationType.(Ljava/lang/String;)V", "setNetworkData.(Ljava/lang/String;Lorg/json/JSONObject;)V", "setAdRevenueData.(Ljava/lang/String;Lorg/json/JSONObject;)V",
 				"setAdaptersDebug.(Z)V", "shouldTrackNetworkState.(Landroid/content/Context;Z)V", "onResume.(Landroid/app/Activity;)V", "onPause.(Landroid/app/Activity;)V",
 				"launchTestSuite.(Landroid/content/Context;)V",
 			})
-				Api (c, id, args => Keep (id.Substring (0, id.IndexOf ('.')), args));
-			Api (c, "setDynamicUserId.(Ljava/lang/String;)Z", args => Keep ("setDynamicUserId", args) != null);
-			Api (c, "setWaterfallConfiguration.(Lcom/ironsource/mediationsdk/WaterfallConfiguration;Lcom/ironsource/mediationsdk/IronSource$AD_UNIT;)V",
-				args => waterfalls [(string) ((JavaObject) args [1]!).Fields ["name"]!] = (JavaObject?) args [0]);
+				Api (c, id, args => null);
+			Api (c, "setDynamicUserId.(Ljava/lang/String;)Z", args => true);
+			Api (c, "setWaterfallConfiguration.(Lcom/ironsource/mediationsdk/WaterfallConfiguration;Lcom/ironsource/mediationsdk/IronSource$AD_UNIT;)V", args => null);
 			Api (c, "getAdvertiserId.(Landroid/content/Context;)Ljava/lang/String;", args => advertiserId);
 
 			// One log line per ad unit initialised.
@@ -359,12 +354,6 @@ namespace Android.Runtime {
 			foreach (var listener in impressionListeners.ToList ())
 				JavaVM.Call (listener, "onImpressionSuccess", "(Lcom/ironsource/mediationsdk/impressionData/ImpressionData;)V", data);
 			return null;
-		}
-
-		static object? Keep (string method, object?[] args)
-		{
-			settings [method] = args;
-			return args;
 		}
 
 		static JavaObject AdInfo (string unit)

@@ -1,6 +1,6 @@
-// Stands in for the ad SDK's Java classes; keeps the state it is given and fires the callbacks its names promise; no network, no real ads.
+// Stands in for the ad SDK's Java classes; keeps the state its answers need and fires the callbacks its names promise; no network, no real ads.
 // This file: the SDK's value classes and constants (AD_UNIT, IronSourceTag, ISBannerSize, ISContainerParams, AdInfo,
-// placements, IronSourceError, ImpressionData, IronSourceSegment, the banner layouts, WaterfallConfiguration, IronSourceLogger).
+// placements, IronSourceError, ImpressionData, IronSourceSegment, the banner layouts, WaterfallConfiguration).
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
@@ -95,9 +95,6 @@ namespace Android.Runtime {
 						config.Fields [field.Key] = field.Value;
 					return config;
 				});
-
-			JavaClass.Define (Sdk + "logger/IronSourceLogger")
-				.Method ("setDebugLevel.(I)V", (self, args) => self.Fields ["debugLevel"] = args [0]);
 		}
 
 		// A Java enum: one static field per constant, valueOf, values, toString (the name).
