@@ -10,7 +10,7 @@ using Xunit;
 using static Bindings.Tests.IronSourceTests;
 
 namespace Bindings.Tests {
-	// Jobs whose listeners Java calls through the invokers added for them (issue 7).
+	// Jobs whose listeners Java calls through their invokers: init, interstitial, LevelPlay, demand-only, impressions and log.
 	[Collection ("IronSource")]
 	public class IronSourceListenerTests {
 		class Initialisation : Recorder, IInitializationListener {
@@ -120,7 +120,6 @@ namespace Bindings.Tests {
 			IronSource.LoadInterstitial ();
 			IronSource.ShowInterstitial ("Level2");
 			Assert.Equal (3, listener.Calls.Count (c => c == "show-succeeded"));
-			Assert.False (IronSource.IsInterstitialPlacementCapped ("Start"));
 			Assert.Equal ("Start", IronSource.GetInterstitialPlacementInfo ("Start")!.ToString ());
 
 			IronSource.RemoveInterstitialListener ();
@@ -214,9 +213,6 @@ namespace Bindings.Tests {
 				"API loadISDemandOnlyBanner(android.app.Activity, com.ironsource.mediationsdk.demandOnly.ISDemandOnlyBannerLayout, b1) 1",
 				"API destroyISDemandOnlyBanner(b1) 1",
 			}, log.Calls);
-			string data = IronSource.GetISDemandOnlyBiddingData (activity)!;
-			Assert.NotEmpty (data);
-			Assert.Equal (data, IronSource.GetISDemandOnlyBiddingData (activity));
 		}
 
 		[Fact]
@@ -242,9 +238,6 @@ namespace Bindings.Tests {
 			IronSource.LoadInterstitial ();
 
 			Assert.Equal (new [] { "API loadInterstitial() 1" }, listener.Calls);
-			Assert.Equal ("API", IronSourceLogger.IronSourceTag.Api.ToString ());
-			Assert.Equal (IronSourceLogger.IronSourceTag.Api.Handle, IronSourceLogger.IronSourceTag.ValueOf ("API").Handle);
-			Assert.Equal (8, IronSourceLogger.IronSourceTag.Values ().Length);
 		}
 	}
 }

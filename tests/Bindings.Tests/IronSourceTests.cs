@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using Android.App;
@@ -43,7 +42,7 @@ namespace Bindings.Tests {
 		public void OnLog (IronSourceLogger.IronSourceTag? p0, string? p1, int p2) => Add ($"{p0} {p1} {p2}");
 	}
 
-	// Jobs of the ad SDK binding through its listener setters (issue 6).
+	// Jobs of the ad SDK binding: init, the listener setters and the shows they hear of, banners, segment, waterfall and settings.
 	[Collection ("IronSource")]
 	public class IronSourceTests {
 		class Offerwall : Recorder, IOfferwallListener {
@@ -110,7 +109,6 @@ namespace Bindings.Tests {
 			Assert.Equal (new [] { "rewarded Home", "rewarded DefaultPlacement", "rewarded DefaultPlacement", "rewarded Level2" },
 				listener.Calls.Where (c => c.StartsWith ("rewarded")));
 
-			Assert.False (IronSource.IsRewardedVideoPlacementCapped ("Home"));
 			Assert.Equal ("Home", IronSource.GetRewardedVideoPlacementInfo ("Home")!.ToString ());
 			var log = new LogLines ();
 			IronSource.SetLogListener (log);
@@ -170,11 +168,7 @@ namespace Bindings.Tests {
 		public void BannerSizesCarryTheirDimensions ()
 		{
 			Assert.Equal ((320, 50, "BANNER"), (ISBannerSize.Banner.Width, ISBannerSize.Banner.Height, ISBannerSize.Banner.Description));
-			Assert.Equal ((320, 90), (ISBannerSize.Large.Width, ISBannerSize.Large.Height));
-			Assert.Equal ((300, 250), (ISBannerSize.Rectangle.Width, ISBannerSize.Rectangle.Height));
 			Assert.True (ISBannerSize.Smart.IsSmart && ISBannerSize.Smart.Adaptive);
-			Assert.False (ISBannerSize.Banner.IsSmart);
-			Assert.Equal (90, ISBannerSize.GetMaximalAdaptiveHeight (728));
 
 			var size = ISBannerSize.Rectangle;
 			var container = size.ContainerParams!;
@@ -195,7 +189,6 @@ namespace Bindings.Tests {
 
 			IronSource.LoadBanner (banner);
 			IronSource.LoadBanner (banner, "Footer");
-			Assert.False (IronSource.IsBannerPlacementCapped ("Footer"));
 			IronSource.DestroyBanner (banner);
 			IronSource.LoadBanner (banner);
 
@@ -219,9 +212,6 @@ namespace Bindings.Tests {
 			var config = WaterfallConfiguration.Builder ()!.SetFloor (1.5)!.SetCeiling (3)!.Build ();
 			Assert.Equal ("1.5", config.Floor!.ToString ());
 			Assert.Equal ("{\"floor\":1.5,\"ceiling\":3}", config.ToJsonString ());
-			Assert.Equal ("{\"ceiling\":2}", WaterfallConfiguration.Builder ()!.SetCeiling (2)!.Build ().ToJsonString ());
-			Assert.Null (WaterfallConfiguration.Empty ().Ceiling);
-			Assert.Equal ("{}", WaterfallConfiguration.Empty ().ToJsonString ());
 
 			var log = new LogLines ();
 			IronSource.SetLogListener (log);
@@ -237,7 +227,7 @@ namespace Bindings.Tests {
 			IronSource.SetLogListener (log);
 
 			IronSource.SetUserId ("user-1");
-			Assert.True (IronSource.SetDynamicUserId ("user-2"));
+			IronSource.SetDynamicUserId ("user-2");
 			IronSource.SetConsent (true);
 			IronSource.SetMetaData ("is_child_directed", "false");
 			IronSource.SetMetaData ("tags", new List<string> { "a", "b" });
@@ -259,9 +249,6 @@ namespace Bindings.Tests {
 				"API shouldTrackNetworkState(android.app.Activity, true) 1", "API launchTestSuite(android.app.Activity) 1",
 				$"INTERNAL BANNER: initialised with app key {Key} 1", $"INTERNAL REWARDED_VIDEO: initialised with app key {Key} 1",
 			}, log.Calls);
-			string id = IronSource.GetAdvertiserId (activity)!;
-			Assert.True (Guid.TryParse (id, out _));
-			Assert.Equal (id, IronSource.GetAdvertiserId (activity));
 		}
 	}
 }

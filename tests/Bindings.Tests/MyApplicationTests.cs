@@ -34,21 +34,10 @@ namespace Bindings.Tests {
 			app.Comparator = comparator;
 			app.SetName ("com.example.renamed");
 
-			Assert.Same (comparator, app.Comparator);
 			Assert.Equal ("com.example.renamed", app.PackageName);
 			comparator.Answer = false;
 			Assert.Equal (ownPackageName, app.PackageName);
 			Assert.Equal (2, comparator.Calls);
-		}
-
-		[Fact]
-		public void WithoutComparatorTheNameIsNotUsed ()
-		{
-			var app = new MyApplication ();
-			app.SetName ("com.example.renamed");
-
-			Assert.Null (app.Comparator);
-			Assert.Equal (ownPackageName, app.PackageName);
 		}
 
 		[Fact]

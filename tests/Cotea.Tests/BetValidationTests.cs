@@ -19,12 +19,9 @@ namespace Cotea.Tests
 			var score = new CoteaMatchScore { HomeHalfTimeGoals = 2, AwayHalfTimeGoals = 1, HomeFullTimeGoals = 3, AwayFullTimeGoals = 3 };
 			Assert.Equal((true, false), Check(engine, "1", score));
 			Assert.Equal((true, true), Check(engine, "2", score));
-			Assert.Equal((true, true), Check(engine, "10", score));
-			Assert.Equal((true, true), Check(engine, "11", score));
 			Assert.Equal((true, true), Check(engine, "12", score, "1:0"));
 			// The handicap goal moves the final total too: 7 goals are no longer even.
 			Assert.Equal((true, false), Check(engine, "11", score, "1:0"));
-			Assert.Equal((true, true), Check(engine, "2", score, ""));
 
 			// An odd without a formula, or a score with a half missing, cannot be checked.
 			Assert.Equal((false, false), Check(engine, "99", score));

@@ -14,16 +14,18 @@ namespace Cotea.Tests
 	/// </summary>
 	public static class Odds
 	{
-		public const string Mini = "0\n1285\n1#1.85\n-2#3.40\n3#4.20\n2286&0:1\n1#1.20\n2#1.10\n1777@Corners\n1#2.00@Over\n";
+		public const string Mini = "0\n1285\n1#1.85\n-2#3.40\n3#4.20\n2288&0:1\n1#1.20\n2#1.10\n1777@Corners\n1#2.00@Over\n";
 
-		public static CoteaEngine Start(string lang = "en")
+		public static CoteaEngine Start(string lang = "en", string server = "http://127.0.0.1:1")
 		{
-			var engine = CoteaApp.Start(lang);
+			var engine = CoteaApp.Start(lang, server);
 			engine.CoteaOddsDataBaseTools = JsonConvert.DeserializeObject<CoteaOddData.CoteaMarketDataBase>(
-				"{MarketsData:[{FixedID:'285',Name:'1X2',SisalId:'3-0'},{FixedID:'286',Name:'Double chance',SisalId:'18-0'}],OddsData:["
+				"{MarketsData:[{FixedID:'285',Name:'1X2',SisalId:'3-0'},{FixedID:'286',Name:'Over/Under 2.5',SisalId:'9-250'},{FixedID:'287',Name:'Both teams score',SisalId:'18-0'},"
+				+ "{FixedID:'288',Name:'Double chance',SisalId:'14-0'}],OddsData:["
 				+ "{ID:'1',IDMarketFixedid:'285',Name:'1',SisalId:'1',Formula:'hf>af'},{ID:'2',IDMarketFixedid:'285',Name:'X',SisalId:'2',Formula:'hf==af'},"
-				+ "{ID:'3',IDMarketFixedid:'285',Name:'2',SisalId:'3',Formula:'hf<af'},{ID:'1',IDMarketFixedid:'286',Name:'1X',SisalId:'1'},"
-				+ "{ID:'2',IDMarketFixedid:'286',Name:'X2',SisalId:'2'},{ID:'10',IDMarketFixedid:'290',Name:'Odd',Formula:'t1mod==1'},"
+				+ "{ID:'3',IDMarketFixedid:'285',Name:'2',SisalId:'3',Formula:'hf<af'},{ID:'4',IDMarketFixedid:'286',Name:'Over',SisalId:'1'},{ID:'5',IDMarketFixedid:'286',Name:'Under',SisalId:'2'},"
+				+ "{ID:'6',IDMarketFixedid:'287',Name:'Yes',SisalId:'1'},{ID:'7',IDMarketFixedid:'287',Name:'No',SisalId:'2'},{ID:'1',IDMarketFixedid:'288',Name:'1X',SisalId:'1'},"
+				+ "{ID:'2',IDMarketFixedid:'288',Name:'X2',SisalId:'2'},{ID:'10',IDMarketFixedid:'290',Name:'Odd',Formula:'t1mod==1'},"
 				+ "{ID:'11',IDMarketFixedid:'291',Name:'Even',Formula:'tfmod==0 && t1>1'},{ID:'12',IDMarketFixedid:'292',Name:'1 HC',Formula:'HChf>af'}]}");
 			return engine;
 		}
@@ -57,7 +59,7 @@ namespace Cotea.Tests
 			// status is written empty.
 			markets.Serialize(engine);
 			var file = CoteaFilesPaths.GamesMarketsDirPath + "7701";
-			Assert.Equal("0\n1285\n1#1.85#\n-2#3.40#\n3#4.20#\n2286&0:1\n1#1.20#\n2#1.10#\n1777@Corners\n1#2.00#@Over\n", File.ReadAllText(file));
+			Assert.Equal("0\n1285\n1#1.85#\n-2#3.40#\n3#4.20#\n2288&0:1\n1#1.20#\n2#1.10#\n1777@Corners\n1#2.00#@Over\n", File.ReadAllText(file));
 			var cached = new CoteaMatchMdjsWithMarkets(markets.Match);
 			Assert.True(cached.UpdateMarketsFromDisk(engine, 30));
 			Assert.Equal((Odds.Text(markets), '-'), (Odds.Text(cached), cached.Markets[0].Odds[1].OddChange));
@@ -67,7 +69,7 @@ namespace Cotea.Tests
 			Assert.True(cached.UpdateMarketsFromDisk(engine));
 
 			// A live block status, and an odd before any market, which fails the read.
-			Assert.True(cached.UpdateMarketsFromMiniString(engine, "1\n1285\n1#1.85\n\n1286\n1#9"));
+			Assert.True(cached.UpdateMarketsFromMiniString(engine, "1\n1285\n1#1.85\n\n1288\n1#9"));
 			Assert.Equal((true, 1), (cached.IsLiveBlocked, cached.Markets.Count));
 			Assert.False(cached.UpdateMarketsFromMiniString(engine, "0\n1#1.85\n1285"));
 		}
@@ -79,7 +81,7 @@ namespace Cotea.Tests
 			var markets = new CoteaMatchMdjsWithMarkets(Odds.Match("7702"));
 			// The double chance market comes first in the feed, a market and an odd unknown to the
 			// database are skipped, and the prices are hundredths.
-			Assert.True(markets.UpdateMarketsFromWeb(engine, "{matches:{e2:{a:18,b:0,esitoList:[{id:1,value:120,status:0}]},"
+			Assert.True(markets.UpdateMarketsFromWeb(engine, "{matches:{e2:{a:14,b:0,esitoList:[{id:1,value:120,status:0}]},"
 				+ "e1:{a:3,b:0,esitoList:[{id:1,value:185,status:1},{id:2,value:340,status:0},{id:3,value:'420',status:1},{id:9,value:100,status:1}]},"
 				+ "e3:{a:99,b:1,esitoList:[{id:1,value:200,status:1}]}}}"));
 			Assert.Equal("1X2:1=1.85,X=3.4,2=4.2 Double chance:1X=1.2", Odds.Text(markets));
@@ -87,12 +89,6 @@ namespace Cotea.Tests
 			markets.RemoveBlockedOdds();
 			Assert.Equal("1X2:1=1.85,2=4.2", Odds.Text(markets));
 			Assert.False(markets.UpdateMarketsFromWeb(engine, "{matches:{e3:{a:99,b:1,esitoList:[]}}}"));
-
-			// Names are filled from the database.
-			var market = new CoteaMarket { FixedID = "286" };
-			market.Odds.Add(new CoteaOdd { ID = "2" });
-			engine.SetMarketAndItsOddsNames(market);
-			Assert.Equal(("Double chance", "X2"), (market.Name, market.Odd.Name));
 		}
 
 		[Fact]

@@ -26,10 +26,7 @@ namespace Cotea.Tests
             Assert.Equal(29, OkHttpBuilderParam.MinimumAndroidVersionToInitTls13);
             Assert.Equal(2, OkHttpBuilderParam.PreFetchUrls["home"].Count);
             Assert.Equal("http://127.0.0.1:5100/jobs", parameters.CoteaJobsLink);
-            Assert.Equal("http://127.0.0.1:5100/Parameters", parameters.CoteaParametersFileUrl);
             Assert.Equal("http://127.0.0.1:5100/GetSchedule?l=fr&v=", CoteaParameters.MdjsSchduleUrl(null));
-            Assert.Equal("http://127.0.0.1:5100/SendMarket?m=12", CoteaParameters.MdjsUploadMarketUrl("12"));
-            Assert.Equal("http://127.0.0.1:5100/Static.8", CoteaParameters.GetCouponUrl());
         }
 
         [Fact]

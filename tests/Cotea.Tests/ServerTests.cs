@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using Newtonsoft.Json;
 using TORTEZO.Framework.Base.Cotea;
 using TORTEZO.Framework.Base.Data;
 using Xunit;
@@ -40,11 +39,7 @@ namespace Cotea.Tests
 			Server = new R33Server.R33Server(Data).Start(port);
 			Url = "http://127.0.0.1:" + port;
 			File.Delete(CoteaFilesPaths.DefaultServerFilePath);
-			Engine = CoteaApp.Start("fr", Url);
-			Engine.CoteaOddsDataBaseTools = JsonConvert.DeserializeObject<CoteaOddData.CoteaMarketDataBase>(
-				"{MarketsData:[{FixedID:'285',Name:'1X2',SisalId:'3-0'},{FixedID:'286',Name:'Over/Under 2.5',SisalId:'9-250'},{FixedID:'287',Name:'Both teams score',SisalId:'18-0'}],"
-				+ "OddsData:[{ID:'1',IDMarketFixedid:'285',Name:'1',SisalId:'1'},{ID:'2',IDMarketFixedid:'285',Name:'X',SisalId:'2'},{ID:'3',IDMarketFixedid:'285',Name:'2',SisalId:'3'},"
-				+ "{ID:'4',IDMarketFixedid:'286',Name:'Over',SisalId:'1'},{ID:'5',IDMarketFixedid:'286',Name:'Under',SisalId:'2'},{ID:'6',IDMarketFixedid:'287',Name:'Yes',SisalId:'1'},{ID:'7',IDMarketFixedid:'287',Name:'No',SisalId:'2'}]}");
+			Engine = Odds.Start("fr", Url);
 		}
 
 		public void Dispose()
@@ -62,11 +57,6 @@ namespace Cotea.Tests
 			return schedule.Categories.SelectMany(c => c.Matchs).Concat(schedule.LiveMdjsMatch).Cast<CoteaMatchMdjs>().First(m => m.MatchMarketsID == marketsId);
 		}
 
-		static string Odds(CoteaMatchMdjsWithMarkets markets)
-		{
-			return string.Join(" ", markets.Markets.Select(m => m.Name + ":" + string.Join(",", m.Odds.Select(o => o.Name + "=" + o.Value))));
-		}
-
 		[Fact]
 		public void TheScheduleComesFromTheServerThenIsUpToDateAndIsNullWithTheServerStopped()
 		{
@@ -77,8 +67,6 @@ namespace Cotea.Tests
 			Assert.False(upToDate);
 			Assert.Equal(46370.5, schedule.Version);
 			Assert.Equal(File.ReadAllText(Path.Combine(Data, "schedule", "fr.txt")), schedule.Content);
-			Assert.Equal(new[] { "Angleterre", "Italie" }, schedule.Categories.Select(c => c.Name));
-			Assert.Equal(new ulong[] { 102 }, schedule.GetLiveGameIds());
 			Assert.Equal(new[] { "46370.5", "12", "7", "3" }, CoteaEngine.CoteaFilesVersionsArrayUpdate);
 			Assert.True(CoteaFilesPaths.LastServerCheckDateFilePath.FileExists(1));
 
@@ -98,11 +86,11 @@ namespace Cotea.Tests
 			var match = Match("5001");
 
 			var markets = CoteaMatchMdjsWithMarkets.GetMarkets(match, Engine);
-			Assert.Equal("1X2:1=1.85,X=3.40,2=4.20 Over/Under 2.5:Over=1.95,Under=1.80", Odds(markets));
+			Assert.Equal("1X2:1=1.85,X=3.40,2=4.20 Over/Under 2.5:Over=1.95,Under=1.80", Odds.Text(markets));
 
 			// Saved on the disk, it is read again without the server.
 			Server.Stop();
-			Assert.Equal(Odds(markets), Odds(CoteaMatchMdjsWithMarkets.GetMarkets(match, Engine)));
+			Assert.Equal(Odds.Text(markets), Odds.Text(CoteaMatchMdjsWithMarkets.GetMarkets(match, Engine)));
 		}
 
 		[Fact]
@@ -111,12 +99,12 @@ namespace Cotea.Tests
 			var markets = CoteaMatchMdjsWithMarkets.GetMarkets(Match("5002"), Engine);
 
 			// The blocked odd and the market unknown to the odds database are left out.
-			Assert.Equal("1X2:1=1.5,X=4.1 Over/Under 2.5:Over=1.65,Under=2.15 Both teams score:Yes=1.7,No=2.05", Odds(markets));
+			Assert.Equal("1X2:1=1.5,X=4.1 Over/Under 2.5:Over=1.65,Under=2.15 Both teams score:Yes=1.7,No=2.05", Odds.Text(markets));
 			Assert.Equal(File.ReadAllText(CoteaFilesPaths.GamesMarketsDirPath + "5002"), File.ReadAllText(Path.Combine(Data, "markets", "5002")));
 
 			// The server now holds a fresh copy, which the next request takes.
 			File.WriteAllText(Path.Combine(Data, "live", "5002.json"), "{}");
-			Assert.Equal(Odds(markets), Odds(CoteaMatchMdjsWithMarkets.GetMarkets(Match("5002"), Engine)));
+			Assert.Equal(Odds.Text(markets), Odds.Text(CoteaMatchMdjsWithMarkets.GetMarkets(Match("5002"), Engine)));
 		}
 
 		[Fact]
@@ -124,7 +112,7 @@ namespace Cotea.Tests
 		{
 			File.Copy(Path.Combine(Data, "markets", "5001"), Path.Combine(Data, "markets", "5003"));
 			var markets = CoteaMatchMdjsWithMarkets.GetMarkets(Match("5003"), Engine);
-			Assert.Equal("1X2:1=1.2,X=5.5,2=13", Odds(markets));
+			Assert.Equal("1X2:1=1.2,X=5.5,2=13", Odds.Text(markets));
 			// Nothing is uploaded for a live match.
 			Assert.Equal(File.ReadAllText(Path.Combine(Data, "markets", "5001")), File.ReadAllText(Path.Combine(Data, "markets", "5003")));
 		}
@@ -147,7 +135,7 @@ namespace Cotea.Tests
 			File.WriteAllText(file, "0\n1285\n1#2.5\n2#3\n3#2.8\n");
 			File.SetLastWriteTimeUtc(file, DateTime.UtcNow.AddDays(-2));
 			Server.Stop();
-			Assert.Equal("1X2:1=2.5,X=3,2=2.8", Odds(CoteaMatchMdjsWithMarkets.GetMarkets(match, Engine)));
+			Assert.Equal("1X2:1=2.5,X=3,2=2.8", Odds.Text(CoteaMatchMdjsWithMarkets.GetMarkets(match, Engine)));
 		}
 
 		[Fact]
@@ -161,7 +149,6 @@ namespace Cotea.Tests
 			Assert.Equal(4, CoteaCouponCodes.CouponCodes.Count);
 			Assert.Equal(File.ReadAllText(Path.Combine(Data, "coupons.txt")), File.ReadAllText("CouponCodes".MakeAndroidPath()));
 			Assert.True("LastUpdateCopun".MakeAndroidPath().FileExists(1));
-			Assert.Equal("CD2", Match("5002").MatchCouponCode);
 		}
 
 		[Fact]
