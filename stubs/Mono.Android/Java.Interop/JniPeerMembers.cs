@@ -100,16 +100,12 @@ namespace Java.Interop {
 				return Reference (Nonvirtual (encodedMember, self, parameters));
 			}
 
-			// As on Android: a binding instance dispatches virtually (which may come back to C#); a caller's
-			// subclass (e.g. calling base.SetName from its override) runs the Java method of its bound class.
+			// Java's dispatch: the class made for a caller's subclass has no methods of its own, so its override's
+			// base call (e.g. base.SetName) runs the Java method of the bound class.
 			static unsafe object? Virtual (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
 			{
 				var (name, signature) = Signature.Split (encodedMember);
-				var args = Signature.Arguments (signature, parameters);
-				if (JavaVM.IsBindingType (self.GetType ()))
-					return JavaVM.Call (Target (self), name, signature, args);
-				var boundClass = ((Java.Lang.Object) self).JniPeerMembers.JavaClass;
-				return JavaVM.CallNonvirtual (Target (self), boundClass, name, signature, args);
+				return JavaVM.Call (Target (self), name, signature, Signature.Arguments (signature, parameters));
 			}
 
 			unsafe object? Nonvirtual (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
