@@ -149,10 +149,10 @@ namespace TORTEZO.Framework.Base.Cotea
                             games.Add(game);
                         }
 
-                        // Paging stops only when containsMorePages reads "false",
-                        // case-insensitively. A missing flag also requests the next page.
+                        // Paging goes on only when containsMorePages reads "true",
+                        // case-insensitively. A missing flag ends the paging.
                         var morePages = pageJson.SelectToken("containsMorePages")?.ToString();
-                        if (morePages?.ToLower() != "false")
+                        if (morePages?.ToLower() == "true")
                         {
                             hasMorePages = true;
                         }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using TORTEZO.Framework.Base.Data;
+using TORTEZO.Framework.Base.Log;
 using TORTEZO.Framework.Base.Web;
 
 namespace TORTEZO.Framework.Base.Cotea
@@ -43,7 +44,7 @@ namespace TORTEZO.Framework.Base.Cotea
                     {
                         // Comma and the Arabic decimal separator are turned into '.', so a value
                         // saved under any culture parses as invariant.
-                        UpdateDate =
+                        LastUpdate =
                             DateTime.FromOADate(
                                 double.Parse(
                                     last.Replace(",", ".")
@@ -58,9 +59,6 @@ namespace TORTEZO.Framework.Base.Cotea
                     ExtractCouponCodes(contentPath.FromFile());
                 }
 
-                // These reset values are what IsNeedUpdate compares against below.
-                UpdateDate = DateTime.MaxValue;
-                LastUpdate = DateTime.MinValue;
                 if (IsNeedUpdate())
                 {
                     var s =
@@ -79,8 +77,9 @@ namespace TORTEZO.Framework.Base.Cotea
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                R33Log.WriteException(e);
             }
         }
 
@@ -105,7 +104,7 @@ namespace TORTEZO.Framework.Base.Cotea
                             CultureInfo
                                 .InvariantCulture));
                 MinutesToUpdate =
-                    double.Parse(header[1]);
+                    double.Parse(header[1], CultureInfo.InvariantCulture);
                 // Codes are cleared before the refill. If a duplicate number makes Add throw, only
                 // the entries added before it remain.
                 CouponCodes.Clear();

@@ -75,14 +75,14 @@ namespace TORTEZO.Framework.Base.Cotea
 								MayExport = true;
 								Result.RemoveBlockedOdds();
 								// Only a "2" answer leads to uploading the fresh feed data; the
-								// upload runs on the engine's async executor and does not delay
-								// the return.
+								// text is written here and sent on the engine's async executor, so
+								// the upload does not delay the return.
 								if (!MustBeLive && WB_Markets.IsConnectionSucceful && WB_Markets.GetResponseMetaData() == "2")
 								{
-									
+									var exported = Result.ToStringMini(engine);
 									engine.AsyncExecution.Invoke(() =>
 									{
-										Result.Export(engine);
+										Result.Export(exported);
 										return (object)null;
 									}, null, null);									
 								}
@@ -198,9 +198,9 @@ namespace TORTEZO.Framework.Base.Cotea
 			}
 		}
 		
-		private void Export(CoteaEngine engine)
+		private void Export(string exported)
 		{
-			Web.Extension.UploadContent(CoteaParameters.MdjsUploadMarketUrl(Match.MatchMarketsID),ToStringMini(engine).Zip());
+			Web.Extension.UploadContent(CoteaParameters.MdjsUploadMarketUrl(Match.MatchMarketsID),exported.Zip());
 		}
 
 		public void RemoveBlockedOdds()

@@ -8,6 +8,7 @@ using System.Linq;
 using TORTEZO.Framework.Base;
 using System.IO;
 using System.Reflection;
+using System.Globalization;
 
 namespace TORTEZO.Framework.Base.Cotea
 {
@@ -500,7 +501,7 @@ namespace TORTEZO.Framework.Base.Cotea
 			try
 			{
 				var parametersAdmobSplit = GetStringFromDictionnay(stringsParameters, "AdmobParameters").Split(new[] { '#' });
-				AdmobTimeInHours = double.Parse(parametersAdmobSplit[0]);
+				AdmobTimeInHours = double.Parse(parametersAdmobSplit[0], CultureInfo.InvariantCulture);
 				AdmobMinSdk = int.Parse(parametersAdmobSplit[1]);
 
 				AdmobWifiAllowed = parametersAdmobSplit[2] == "1";
@@ -631,10 +632,9 @@ namespace TORTEZO.Framework.Base.Cotea
 		}
 		private static double GetDoubleFromDictionnay(IDictionary<string, string> stringsParameters, string key)
 		{
-			// double.TryParse uses the current culture here, so a value such as "1.5" may parse
-			// differently, or fail and give 0, on devices whose locale uses ',' as the decimal
-			// separator.
-			double.TryParse(GetStringFromDictionnay(stringsParameters, key), out double value);
+			// Read as invariant, so a value such as "1.5" is the same on devices whose locale uses
+			// ',' as the decimal separator.
+			double.TryParse(GetStringFromDictionnay(stringsParameters, key), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double value);
 			return value;
 		}
 		private static bool GetBoolFromDictionnay(IDictionary<string, string> stringsParameters, string key)

@@ -47,9 +47,9 @@ namespace TORTEZO.Framework.Base.Cotea
             double oddsum = 1;
             try
             {
-                // Each pick contributes its highest odd; an odd that is null, empty or unparsable
-                // counts as 1. Picks with odds 1.5 and 2 give 3.
-                picks.Select(x => x.Odds.Max(o =>
+                // Each pick contributes its highest odd; a pick with no odds, or an odd that is
+                // null, empty or unparsable, counts as 1. Picks with odds 1.5 and 2 give 3.
+                picks.Select(x => x.Odds.DefaultIfEmpty().Max(o =>
                   {
                       double dres;
                       // Both comma and the Arabic decimal separator are turned into a dot so

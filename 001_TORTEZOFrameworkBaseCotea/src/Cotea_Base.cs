@@ -191,7 +191,7 @@ namespace TORTEZO.Framework.Base.Cotea
             // the parser above normalises. The tournament ID is taken from the tournament object
             // when there is one.
             return MatchID.ToString() + "#" + TeamHomeID.ToString() + "#" + TeamAwayID.ToString() + "#" + TeamHomeName + "#" + TeamAwayName + "#" + MatchMdjsCode + "#" + IsUpcomingLive.ToString() + "#" + (MatchTime.ToOADate()).ToString() + "#" + (Tournament == null ? BetTournamentID : Tournament.TournamentID).ToString()
-                + "#" + MatchMarketsID + "#" + LanguageResources.CurrentLangageLabel;
+                + "#" + MatchMarketsID + "#" + OriginalLanguage;
         }
 
     }

@@ -149,13 +149,13 @@ namespace TORTEZO.Framework.Base.Cotea
     {
         public int Compare(CoteaMatchBase x, CoteaMatchBase y)
         {
-            // Orders by time. On equal times it falls back to the ID difference cast to int.
+            // Orders by time. On equal times the higher ID comes first.
             if (x.MatchTime > y.MatchTime)
                 return 1;
             else if (x.MatchTime < y.MatchTime)
                 return -1;
             else
-                return (int)(y.MatchID - x.MatchID);
+                return y.MatchID.CompareTo(x.MatchID);
         }
     }
 

@@ -154,9 +154,10 @@ namespace TORTEZO.Framework.Base.Cotea
                 if (!char.IsDigit(VV[0][0])) { OddChange = VV[0][0]; VV[0] = VV[0].Substring(1); }
                 var vv = VV[0].Split('#');
                 ID = vv[0];
-                // Only ID#Value is read here. A third "#status" part written by ToStringMini is
-                // ignored, so Status stays null after a round trip.
+                // ID#Value, then the "#status" part that ToStringMini writes for any status
+                // other than active.
                 Value = vv[1];
+                Status = vv.Length > 2 ? vv[2] : "active";
                 Name = VV.Length > 1 ? VV[1] : Engine?.CoteaOddsDataBaseTools.GetOddName(IDX, ID);
             }
         }

@@ -123,16 +123,16 @@ namespace TORTEZO.Framework.Base.Cotea
             Scoreaway = tokens[5];
             ulong.TryParse(tokens[6], out TeamhomeId);
             ulong.TryParse(tokens[7], out TeamawayId);
-            ResultPeriod1Home = tokens[8];
-            ResultPeriod1Away = tokens[9];
+            ResultPeriod1Home = tokens[8] == "" ? null : tokens[8];
+            ResultPeriod1Away = tokens[9] == "" ? null : tokens[9];
             ResultPeriod2Home = tokens[10];
             ResultPeriod2Away = tokens[11];
             ulong.TryParse(tokens[12], out SeasonID);
         }
 
         /// <summary>
-        /// Null fields are written as empty text, so after a reload FirstPeriodAvailable is true
-        /// even when period 1 was missing.
+        /// Null fields are written as empty text; the reader turns empty period 1 scores back into
+        /// null, so FirstPeriodAvailable keeps its value after a reload.
         /// </summary>
         public override string ToString()
         {

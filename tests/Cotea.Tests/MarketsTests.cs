@@ -55,11 +55,11 @@ namespace Cotea.Tests
 			Assert.Equal(("active", "0:1"), (markets.Status, markets.Markets[1].Handicap));
 			Assert.Equal("1X2:1=1.85,X=3.40,2=4.20 Double chance:1X=1.20,X2=1.10 Corners:Over=2.00", Odds.Text(markets));
 
-			// Names the database knows are left out of the cache, price marks are kept, and a missing
-			// status is written empty.
+			// Names the database knows are left out of the cache, price marks are kept, and odds read
+			// without a status are active, so the cache is the text that was read.
 			markets.Serialize(engine);
 			var file = CoteaFilesPaths.GamesMarketsDirPath + "7701";
-			Assert.Equal("0\n1285\n1#1.85#\n-2#3.40#\n3#4.20#\n2288&0:1\n1#1.20#\n2#1.10#\n1777@Corners\n1#2.00#@Over\n", File.ReadAllText(file));
+			Assert.Equal(Odds.Mini, File.ReadAllText(file));
 			var cached = new CoteaMatchMdjsWithMarkets(markets.Match);
 			Assert.True(cached.UpdateMarketsFromDisk(engine, 30));
 			Assert.Equal((Odds.Text(markets), '-'), (Odds.Text(cached), cached.Markets[0].Odds[1].OddChange));

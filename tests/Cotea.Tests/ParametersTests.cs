@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using TORTEZO.Framework.Base;
 using TORTEZO.Framework.Base.Cotea;
@@ -66,6 +67,30 @@ namespace Cotea.Tests
             CoteaParameters.LastServerCheckDate = default;
             File.Delete(CoteaFilesPaths.LastServerCheckDateFilePath);
             Assert.Equal(DateTime.UtcNow.AddMinutes(-900), CoteaParameters.GetLastServerCheckDate(), TimeSpan.FromSeconds(5));
+        }
+
+        [Fact]
+        public void FractionalValuesReadTheSameUnderALocaleWithADecimalComma()
+        {
+            var culture = CultureInfo.CurrentCulture;
+            var comma = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+            comma.NumberFormat.NumberDecimalSeparator = ",";
+            comma.NumberFormat.NumberGroupSeparator = ".";
+            var parameters = CoteaApp.Parameters("http://127.0.0.1:5100");
+            parameters["AdmobParameters"] = "1.5#26#1#0#app#rect";
+            parameters["GameMarketsDefaultValidityInMinutes"] = "2.5";
+            parameters["GameLiveMarketsValidityIntervalsInMinutes"] = "0|7.5|0.5";
+            try
+            {
+                CultureInfo.CurrentCulture = comma;
+                var loaded = CoteaApp.Start("fr", "http://127.0.0.1:5100", parameters).CoteaParameter;
+                var interval = loaded.GameLiveMarketsValidityIntervalsInMinutes[0];
+                Assert.Equal((1.5, 2.5, 7.5, 0.5), (loaded.AdmobTimeInHours, loaded.GameMarketsDefaultValidityInMinutes, interval.Max, interval.Valeur));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]

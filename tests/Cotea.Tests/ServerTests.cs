@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -143,12 +144,25 @@ namespace Cotea.Tests
 		{
 			CoteaCouponCodes.CouponCodes.Clear();
 			File.Delete("CouponCodes".MakeAndroidPath());
+			// Codes valid until tomorrow, to be refreshed every 60 minutes.
+			var served = Path.Combine(Data, "coupons.txt");
+			File.WriteAllText(served, DateTime.UtcNow.AddDays(1).ToOADate().ToString(CultureInfo.InvariantCulture) + "@60#AB1@5001#CD2@5002#EF3@5003#GH4@5004");
 			new CoteaCouponCodes().LoadCoupons();
 
 			Assert.Equal("AB1", CoteaCouponCodes.CouponCodes[5001]);
 			Assert.Equal(4, CoteaCouponCodes.CouponCodes.Count);
-			Assert.Equal(File.ReadAllText(Path.Combine(Data, "coupons.txt")), File.ReadAllText("CouponCodes".MakeAndroidPath()));
+			Assert.Equal(File.ReadAllText(served), File.ReadAllText("CouponCodes".MakeAndroidPath()));
 			Assert.True("LastUpdateCopun".MakeAndroidPath().FileExists(1));
+
+			// Within the 60 minutes neither a second call nor a restart, which reads the saved
+			// update time, downloads the codes again.
+			File.WriteAllText(served, File.ReadAllText(served).Replace("AB1", "XY9"));
+			new CoteaCouponCodes().LoadCoupons();
+			Assert.Equal("AB1", CoteaCouponCodes.CouponCodes[5001]);
+			CoteaCouponCodes.CouponCodes.Clear();
+			CoteaCouponCodes.LastUpdate = DateTime.MinValue;
+			new CoteaCouponCodes().LoadCoupons();
+			Assert.Equal("AB1", CoteaCouponCodes.CouponCodes[5001]);
 		}
 
 		[Fact]
@@ -165,6 +179,9 @@ namespace Cotea.Tests
 			parameters["NoViewLoad"] = "{}";
 			var loaded = CoteaApp.Start("fr", Url, parameters).CoteaParameter;
 			var folder = Path.Combine(Data, "admin") + "/";
+			// A fresh cached page without the containsMorePages flag is the last page of its date.
+			Directory.CreateDirectory(folder);
+			File.WriteAllText(folder + "tournamentscontent\\t-33date2027-01-11page1.txt", File.ReadAllText(Path.Combine(Data, "operator", "t-33", "2027-01-11", "1.json")));
 
 			// Every page of every date of the football tournaments, the outright included.
 			var viaMobile = CoteaAdminPrograme.GenerateMdjsScheduleViamobile(loaded, folder);

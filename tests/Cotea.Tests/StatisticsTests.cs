@@ -21,7 +21,9 @@ namespace Cotea.Tests
 			Assert.Equal(("3-2", "1-0", true, true), (results[0].Final, results[0].FirstHalf, results[0].Extended, results[0].FirstPeriodAvailable));
 			Assert.Equal((0UL, false, false), (results[1].MatchResultID, results[1].Extended, results[1].FirstPeriodAvailable));
 			MatchResult.SaveCollection(results, File("results"));
-			Assert.Equal(results.Select(r => r.ToString()), MatchResult.LoadCollectionFromFile(File("results")).Select(r => r.ToString()));
+			var loaded = MatchResult.LoadCollectionFromFile(File("results"));
+			Assert.Equal(results.Select(r => r.ToString()), loaded.Select(r => r.ToString()));
+			Assert.Equal(new[] { true, false }, loaded.Select(r => r.FirstPeriodAvailable));
 
 			var events = new[] { new MatchEvent("True#False#True#False#False#False#Goal#Saka##12'###goal"), new MatchEvent { PeriodScoreHome = "1", PeriodScoreAway = "0", Type = "ht" } }.ToList();
 			Assert.Equal((true, true, "Saka", "12'", "goal"), (events[0].IsTeamHome, events[0].IsPenality, events[0].Player1, events[0].Time, events[0].Type));

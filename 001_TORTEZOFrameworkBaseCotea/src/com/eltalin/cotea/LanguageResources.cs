@@ -207,7 +207,7 @@ namespace com.eltalin.cotea
 
         public static string NeedsToLogOut = "This account is used by another device , please login again";
         public static string Maintenance = "The Server is under Maintenance Please try later";
-        public static string ErrorNotSoccer = "The Server is under Maintenance Please try later";
+        public static string ErrorNotSoccer = "This is not a soccer game";
 
         public static string GameNotStartedYet { get => CurrentLangageList[8]; }
         public static string NoInfoAvailableNow { get => CurrentLangageList[11]; }
