@@ -65,6 +65,14 @@ namespace Com.Ironsource.Mediationsdk.Sdk
             JNIEnv.DeleteLocalRef(l);
         }
 
+		protected override void Dispose (bool disposing)
+		{
+			if (this.class_ref != IntPtr.Zero)
+				JNIEnv.DeleteGlobalRef (this.class_ref);
+			this.class_ref = IntPtr.Zero;
+			base.Dispose (disposing);
+		}
+
 		static Delegate? cb_onBannerAdClicked;
 #pragma warning disable 0169
 		static Delegate GetOnBannerAdClickedHandler ()

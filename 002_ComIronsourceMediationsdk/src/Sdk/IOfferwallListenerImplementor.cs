@@ -39,8 +39,7 @@ namespace Com.Ironsource.Mediationsdk.Sdk {
 			// With no subscriber the call returns false to Java.
 			if (handler == null)
 				return default;
-			// Handled starts out true and cannot be changed by handlers, so with any subscriber
-			// Java always receives true.
+			// Handled starts out true; Java receives the value the handlers leave in it.
 			var args = new global::Com.Ironsource.Mediationsdk.Sdk.OfferwallAdCreditedEventArgs (true, p0, p1, p2);
 			handler (this.sender, args);
 			return args.Handled;

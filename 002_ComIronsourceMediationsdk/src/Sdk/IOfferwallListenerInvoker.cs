@@ -62,6 +62,14 @@ namespace Com.Ironsource.Mediationsdk.Sdk {
 			global::Android.Runtime.JNIEnv.DeleteLocalRef (jnienv);
 		}
 
+		protected override void Dispose (bool disposing)
+		{
+			if (this.class_ref != IntPtr.Zero)
+				global::Android.Runtime.JNIEnv.DeleteGlobalRef (this.class_ref);
+			this.class_ref = IntPtr.Zero;
+			base.Dispose (disposing);
+		}
+
 		static Delegate? cb_onGetOfferwallCreditsFailed_Lcom_ironsource_mediationsdk_logger_IronSourceError_;
 #pragma warning disable 0169
 		/// <summary>

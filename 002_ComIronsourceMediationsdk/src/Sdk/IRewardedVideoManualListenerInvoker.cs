@@ -73,6 +73,14 @@ namespace Com.Ironsource.Mediationsdk.Sdk {
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
 
+		protected override void Dispose (bool disposing)
+		{
+			if (this.class_ref != IntPtr.Zero)
+				JNIEnv.DeleteGlobalRef (this.class_ref);
+			this.class_ref = IntPtr.Zero;
+			base.Dispose (disposing);
+		}
+
 		static Delegate? cb_onRewardedVideoAdLoadFailed_Lcom_ironsource_mediationsdk_logger_IronSourceError_;
 #pragma warning disable 0169
 		/// <summary>

@@ -57,6 +57,14 @@ namespace Com.Ironsource.Mediationsdk.Sdk {
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
 
+		protected override void Dispose (bool disposing)
+		{
+			if (this.class_ref != IntPtr.Zero)
+				JNIEnv.DeleteGlobalRef (this.class_ref);
+			this.class_ref = IntPtr.Zero;
+			base.Dispose (disposing);
+		}
+
 		static Delegate? cb_onSegmentReceived_Ljava_lang_String_;
 #pragma warning disable 0169
 		static Delegate GetOnSegmentReceived_Ljava_lang_String_Handler ()

@@ -1,7 +1,8 @@
 namespace Com.Ironsource.Mediationsdk.Sdk {
 	public class OfferwallAdCreditedEventArgs : global::System.EventArgs {
 		/// <summary>
-		/// The implementor passes true for handled, and that value is what goes back to Java.
+		/// The implementor passes true for handled; a handler may set it, and that value is what
+		/// goes back to Java.
 		/// </summary>
 		public OfferwallAdCreditedEventArgs (bool handled, int p0, int p1, bool p2)
 		{
@@ -14,6 +15,7 @@ namespace Com.Ironsource.Mediationsdk.Sdk {
 		bool handled;
 		public bool Handled {
 			get { return handled; }
+			set { handled = value; }
 		}
 
 		int p0;
