@@ -634,7 +634,7 @@ namespace TORTEZO.Framework.Base.Cotea
 		{
 			// Read as invariant, so a value such as "1.5" is the same on devices whose locale uses
 			// ',' as the decimal separator.
-			double.TryParse(GetStringFromDictionnay(stringsParameters, key), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double value);
+			double.TryParse(GetStringFromDictionnay(stringsParameters, key), CultureInfo.InvariantCulture, out double value);
 			return value;
 		}
 		private static bool GetBoolFromDictionnay(IDictionary<string, string> stringsParameters, string key)

@@ -17,9 +17,9 @@ namespace TORTEZO.Framework.Base.Cotea
         public R33Interval(string s)
         {
             var parts = s.Split('|');
-            double.TryParse(parts[0], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out this.Min);
-            double.TryParse(parts[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out this.Max);
-            double.TryParse(parts[2], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out this.Valeur);
+            double.TryParse(parts[0], CultureInfo.InvariantCulture, out this.Min);
+            double.TryParse(parts[1], CultureInfo.InvariantCulture, out this.Max);
+            double.TryParse(parts[2], CultureInfo.InvariantCulture, out this.Valeur);
         }
 
     }
