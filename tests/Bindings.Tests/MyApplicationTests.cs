@@ -18,9 +18,9 @@ namespace Bindings.Tests {
 
 		// A caller's Application subclass: its base.SetName must reach Java, not come back to the override.
 		class SuffixApplication : MyApplication {
-			public override void SetName (string p0)
+			public override void SetName (string name)
 			{
-				base.SetName (p0 + ".sub");
+				base.SetName (name + ".sub");
 			}
 		}
 

@@ -89,12 +89,12 @@ namespace Com.Example.Mylibrary
 		}
 
 		[Register ("SetName", "(Ljava/lang/String;)V", "GetSetName_Ljava_lang_String_Handler")]
-		public virtual unsafe void SetName (string p0)
+		public virtual unsafe void SetName (string name)
 		{
 			const string methodId = "SetName.(Ljava/lang/String;)V";
 			// The local string reference is freed in the finally block even when the Java call
 			// throws.
-			IntPtr nativeName = JNIEnv.NewString (p0);
+			IntPtr nativeName = JNIEnv.NewString (name);
 			try {
 				JniArgumentValue* args = stackalloc JniArgumentValue [1];
 				args [0] = new JniArgumentValue (nativeName);
