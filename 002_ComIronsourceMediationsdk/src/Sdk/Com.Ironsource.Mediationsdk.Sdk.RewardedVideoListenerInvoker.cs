@@ -43,7 +43,7 @@ namespace Com.Ironsource.Mediationsdk.Sdk
 			get { return _members.ManagedPeerType; }
 		}
 
-		public static new global::Com.Ironsource.Mediationsdk.Sdk.IRewardedVideoListener? GetObject (IntPtr handle, JniHandleOwnership transfer)
+		public static global::Com.Ironsource.Mediationsdk.Sdk.IRewardedVideoListener? GetObject (IntPtr handle, JniHandleOwnership transfer)
 		{
 			return global::Java.Lang.Object.GetObject<global::Com.Ironsource.Mediationsdk.Sdk.IRewardedVideoListener> (handle, transfer);
 		}
@@ -247,10 +247,10 @@ namespace Com.Ironsource.Mediationsdk.Sdk
 			return cb_onRewardedVideoAdShowFailed_Lcom_ironsource_mediationsdk_logger_IronSourceError_;
 		}
 
-		static void n_OnRewardedVideoAdShowFailed_Lcom_ironsource_mediationsdk_logger_IronSourceError_ (IntPtr jnienv, IntPtr native__this, IntPtr native_ironSourceError)
+		static void n_OnRewardedVideoAdShowFailed_Lcom_ironsource_mediationsdk_logger_IronSourceError_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::Com.Ironsource.Mediationsdk.Sdk.IRewardedVideoListener __this = global::Java.Lang.Object.GetObject<global::Com.Ironsource.Mediationsdk.Sdk.IRewardedVideoListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			global::Com.Ironsource.Mediationsdk.Logger.IronSourceError p0 = global::Java.Lang.Object.GetObject<global::Com.Ironsource.Mediationsdk.Logger.IronSourceError> (native_ironSourceError, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Ironsource.Mediationsdk.Logger.IronSourceError p0 = global::Java.Lang.Object.GetObject<global::Com.Ironsource.Mediationsdk.Logger.IronSourceError> (native_p0, JniHandleOwnership.DoNotTransfer)!;
 			__this.OnRewardedVideoAdShowFailed (p0);
 		}
 #pragma warning restore 0169

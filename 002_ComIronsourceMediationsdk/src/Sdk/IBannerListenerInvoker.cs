@@ -60,9 +60,9 @@ namespace Com.Ironsource.Mediationsdk.Sdk
         {
             // GetObjectClass returns a local reference that is valid only in the current JNI
             // frame. It is promoted to a global reference and the local one is deleted right away.
-            var l = JNIEnv.GetObjectClass(Handle);
-            class_ref = JNIEnv.NewGlobalRef(l);
-            JNIEnv.DeleteLocalRef(l);
+            var local_ref = JNIEnv.GetObjectClass(Handle);
+            class_ref = JNIEnv.NewGlobalRef(local_ref);
+            JNIEnv.DeleteLocalRef(local_ref);
         }
 
 		protected override void Dispose (bool disposing)
@@ -135,11 +135,11 @@ namespace Com.Ironsource.Mediationsdk.Sdk
 			return cb_onBannerAdLoadFailed_Lcom_ironsource_mediationsdk_logger_IronSourceError_;
 		}
 
-		static void n_OnBannerAdLoadFailed_Lcom_ironsource_mediationsdk_logger_IronSourceError_ (IntPtr jnienv, IntPtr native__this, IntPtr native_error)
+		static void n_OnBannerAdLoadFailed_Lcom_ironsource_mediationsdk_logger_IronSourceError_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::Com.Ironsource.Mediationsdk.Sdk.IBannerListener? __this = global::Java.Lang.Object.GetObject<global::Com.Ironsource.Mediationsdk.Sdk.IBannerListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			// A Java null error reaches the listener as null.
-			global::Com.Ironsource.Mediationsdk.Logger.IronSourceError? p0 = global::Java.Lang.Object.GetObject<global::Com.Ironsource.Mediationsdk.Logger.IronSourceError> (native_error, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Ironsource.Mediationsdk.Logger.IronSourceError? p0 = global::Java.Lang.Object.GetObject<global::Com.Ironsource.Mediationsdk.Logger.IronSourceError> (native_p0, JniHandleOwnership.DoNotTransfer)!;
 			__this.OnBannerAdLoadFailed (p0);
 		}
 #pragma warning restore 0169

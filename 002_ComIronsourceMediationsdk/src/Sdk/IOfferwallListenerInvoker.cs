@@ -57,9 +57,9 @@ namespace Com.Ironsource.Mediationsdk.Sdk {
 		{
 			// GetObjectClass returns a local reference, which is only valid for this JNI frame, so
 			// it is promoted to a global reference and the local one is released.
-			IntPtr jnienv = global::Android.Runtime.JNIEnv.GetObjectClass (Handle);
-			class_ref = global::Android.Runtime.JNIEnv.NewGlobalRef (jnienv);
-			global::Android.Runtime.JNIEnv.DeleteLocalRef (jnienv);
+			IntPtr local_ref = global::Android.Runtime.JNIEnv.GetObjectClass (Handle);
+			class_ref = global::Android.Runtime.JNIEnv.NewGlobalRef (local_ref);
+			global::Android.Runtime.JNIEnv.DeleteLocalRef (local_ref);
 		}
 
 		protected override void Dispose (bool disposing)

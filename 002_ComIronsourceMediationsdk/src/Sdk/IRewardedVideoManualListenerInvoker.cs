@@ -17,7 +17,7 @@ namespace Com.Ironsource.Mediationsdk.Sdk {
 		/// Returns the managed peer already registered for the handle, or wraps the handle. The
 		/// transfer value decides whether the caller's reference is taken over or left alone.
 		/// </summary>
-		public static new Com.Ironsource.Mediationsdk.Sdk.IRewardedVideoManualListener? GetObject (IntPtr handle, JniHandleOwnership transfer)
+		public static Com.Ironsource.Mediationsdk.Sdk.IRewardedVideoManualListener? GetObject (IntPtr handle, JniHandleOwnership transfer)
 		{
 			return Java.Lang.Object.GetObject<Com.Ironsource.Mediationsdk.Sdk.IRewardedVideoManualListener> (handle, transfer);
 		}

@@ -13,7 +13,7 @@ namespace Com.Ironsource.Mediationsdk.Sdk {
 		/// </summary>
 		IntPtr class_ref;
 
-		public static new ISegmentListener? GetObject (IntPtr handle, JniHandleOwnership transfer)
+		public static ISegmentListener? GetObject (IntPtr handle, JniHandleOwnership transfer)
 		{
 			return global::Java.Lang.Object.GetObject<Com.Ironsource.Mediationsdk.Sdk.ISegmentListener> (handle, transfer);
 		}
@@ -74,31 +74,31 @@ namespace Com.Ironsource.Mediationsdk.Sdk {
 			return cb_onSegmentReceived_Ljava_lang_String_;
 		}
 
-		static void n_OnSegmentReceived_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_s)
+		static void n_OnSegmentReceived_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			var __this = global::Java.Lang.Object.GetObject<Com.Ironsource.Mediationsdk.Sdk.ISegmentListener> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)!;
 			// The Java string is copied into a managed string. A null Java string gives null even
 			// though the parameter is declared non-nullable.
-			string? s = JNIEnv.GetString (native_s, JniHandleOwnership.DoNotTransfer);
-			__this.OnSegmentReceived (s!);
+			string? p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.OnSegmentReceived (p0!);
 		}
 #pragma warning restore 0169
 
 		IntPtr id_onSegmentReceived_Ljava_lang_String_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.ironsource.mediationsdk.sdk']/interface[@name='SegmentListener']/method[@name='onSegmentReceived' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
-		public unsafe void OnSegmentReceived (string s)
+		public unsafe void OnSegmentReceived (string p0)
 		{
 			if (id_onSegmentReceived_Ljava_lang_String_ == IntPtr.Zero)
 				id_onSegmentReceived_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "onSegmentReceived", "(Ljava/lang/String;)V");
 			// NewString creates a local reference. It is deleted only after CallVoidMethod
 			// returns, because Java reads the string during the call.
-			IntPtr native_s = JNIEnv.NewString (s);
+			IntPtr native_p0 = JNIEnv.NewString (p0);
 			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (native_s);
+			__args [0] = new JValue (native_p0);
 			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onSegmentReceived_Ljava_lang_String_, __args);
 			// Deleting the reference right away keeps repeated calls from managed code from
 			// filling the local reference table.
-			JNIEnv.DeleteLocalRef (native_s);
+			JNIEnv.DeleteLocalRef (native_p0);
 		}
 
 	}
