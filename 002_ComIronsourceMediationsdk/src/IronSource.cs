@@ -663,20 +663,20 @@ namespace Com.Ironsource.Mediationsdk
 		}
 
 		/// <summary>
-		/// Takes the same layout as the one-argument LoadBanner, plus a string that is freed after
-		/// the call.
+		/// Takes the same layout as the one-argument LoadBanner, plus a placement name that is freed
+		/// after the call.
 		/// </summary>
 		[Register ("loadBanner", "(Lcom/ironsource/mediationsdk/IronSourceBannerLayout;Ljava/lang/String;)V", "")]
-		public static unsafe void LoadBanner (global::Com.Ironsource.Mediationsdk.IronSourceBannerLayout? banner, string? instanceId)
+		public static unsafe void LoadBanner (global::Com.Ironsource.Mediationsdk.IronSourceBannerLayout? banner, string? placementName)
 		{
-			IntPtr native_instanceId = JNIEnv.NewString (instanceId);
+			IntPtr native_placementName = JNIEnv.NewString (placementName);
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
 				__args [0] = new JniArgumentValue ((banner == null) ? IntPtr.Zero : ((global::Java.Lang.Object) banner).Handle);
-				__args [1] = new JniArgumentValue (native_instanceId);
+				__args [1] = new JniArgumentValue (native_placementName);
 				_members.StaticMethods.InvokeVoidMethod ("loadBanner.(Lcom/ironsource/mediationsdk/IronSourceBannerLayout;Ljava/lang/String;)V", __args);
 			} finally {
-				JNIEnv.DeleteLocalRef (native_instanceId);
+				JNIEnv.DeleteLocalRef (native_placementName);
 				GC.KeepAlive (banner);
 			}
 		}
@@ -962,7 +962,7 @@ namespace Com.Ironsource.Mediationsdk
 		}
 
 		/// <summary>
-		/// The InterstitialAdClicked, Closed, LoadFailed, Opened, ReadyAndShowFailed events install
+		/// The InterstitialAdClicked, Closed, LoadFailed, Opened, Ready and ShowFailed events install
 		/// their implementor through this same method. A listener passed here directly and those
 		/// events therefore go through one setter.
 		/// </summary>
@@ -1478,7 +1478,7 @@ namespace Com.Ironsource.Mediationsdk
 
 		public event global::System.EventHandler<global::Com.Ironsource.Mediationsdk.DemandOnly.InterstitialAdClickedEventArgs> InterstitialAdClicked {
 			add {
-				// The five ISDemandOnly interstitial events share one implementor through
+				// The six ISDemandOnly interstitial events share one implementor through
 				// weak_implementor_SetISDemandOnlyInterstitialListener. The first subscription to
 				// any of them installs the Java listener, and later subscriptions only add a
 				// handler to it.
@@ -1490,8 +1490,8 @@ namespace Com.Ironsource.Mediationsdk
 			}
 			remove {
 				// The Java listener is cleared with null only once __IsEmpty reports that none of
-				// the five interstitial events has a handler left. Removing one event's handler
-				// never disturbs the other four.
+				// the six interstitial events has a handler left. Removing one event's handler
+				// never disturbs the other five.
 				global::Java.Interop.EventHelper.RemoveEventHandler<DemandOnly.ISDemandOnlyInterstitialListener, DemandOnly.ISDemandOnlyInterstitialListenerImplementor>(
 					ref weak_implementor_SetISDemandOnlyInterstitialListener,
 					DemandOnly.ISDemandOnlyInterstitialListenerImplementor.__IsEmpty,
