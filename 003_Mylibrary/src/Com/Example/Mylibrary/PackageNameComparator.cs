@@ -16,7 +16,7 @@ namespace Com.Example.Mylibrary {
 
 		IntPtr class_ref;
 
-		public new static global::Com.Example.Mylibrary.IPackageNameComparator? GetObject (IntPtr handle, Android.Runtime.JniHandleOwnership transfer)
+		public static global::Com.Example.Mylibrary.IPackageNameComparator? GetObject (IntPtr handle, Android.Runtime.JniHandleOwnership transfer)
 		{
 			return global::Java.Lang.Object.GetObject<global::Com.Example.Mylibrary.IPackageNameComparator> (handle, transfer);
 		}
