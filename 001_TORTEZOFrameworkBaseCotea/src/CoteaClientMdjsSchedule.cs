@@ -212,11 +212,11 @@ namespace TORTEZO.Framework.Base.Cotea
 			alluptodate = false;
 			try
 			{
-				R33ServerResponse test		= new R33ServerResponse(CoteaParameters.MdjsSchduleUrl(version), 2){ExpectedResponseMetadataName= new string[] { "1" }};
-				string Response		= test.GetR33ServerResponse() as string;
-				if(test.IsConnectionSucceful == true)
+				R33ServerResponse serverResponse		= new R33ServerResponse(CoteaParameters.MdjsSchduleUrl(version), 2){ExpectedResponseMetadataName= new string[] { "1" }};
+				string Response		= serverResponse.GetR33ServerResponse() as string;
+				if(serverResponse.IsConnectionSucceful == true)
 				{
-					string versionsString = test.GetResponseMetaData("1");
+					string versionsString = serverResponse.GetResponseMetaData("1");
 					if(versionsString != null && !string.IsNullOrEmpty(versionsString))
 					{
 						CoteaEngine.CoteaFilesVersionsArrayUpdate = versionsString.Split('#');

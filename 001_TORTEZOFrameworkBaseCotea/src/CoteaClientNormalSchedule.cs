@@ -210,18 +210,18 @@ namespace TORTEZO.Framework.Base.Cotea
 		/// Requires Matchs and FavoriteGamesIDs to be non-null. Counts are reset first, so calling
 		/// it twice does not double them.
 		/// </summary>
-		private static void		SetTournamentsHeadersAndMatchesCount(CoteaClientNormalSchedule csmtc)
+		private static void		SetTournamentsHeadersAndMatchesCount(CoteaClientNormalSchedule schedule)
 		{
-			csmtc.TotalGamesnumber = csmtc.Matchs.Count;
-			csmtc.TotalGamesMdjsNumber = 0;
-			csmtc.TotalGamesFavoriteNumber = 0;
-			foreach (var m in csmtc.Matchs)
+			schedule.TotalGamesnumber = schedule.Matchs.Count;
+			schedule.TotalGamesMdjsNumber = 0;
+			schedule.TotalGamesFavoriteNumber = 0;
+			foreach (var m in schedule.Matchs)
 			{
 				if (m.IsMdjs == true)
-					csmtc.TotalGamesMdjsNumber++;
-				if (csmtc.FavoriteGamesIDs.Contains(m.MatchID) == true)
+					schedule.TotalGamesMdjsNumber++;
+				if (schedule.FavoriteGamesIDs.Contains(m.MatchID) == true)
 				{
-					csmtc.TotalGamesFavoriteNumber++;
+					schedule.TotalGamesFavoriteNumber++;
 					m.IsFavorite = true;
 				}
 			}

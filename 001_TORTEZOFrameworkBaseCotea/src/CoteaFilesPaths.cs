@@ -18,9 +18,9 @@ namespace TORTEZO.Framework.Base.Cotea
         /// Every version-scoped path passes through here. Changing this method moves all of them at
         /// once.
         /// </summary>
-        public static string GetLocalpath(string @as)
+        public static string GetLocalpath(string relativePath)
         {
-            return @as.MakeAndroidPath();
+            return relativePath.MakeAndroidPath();
         }
 
         public static string CoteaSportsSchduleFilePath

@@ -71,11 +71,11 @@ namespace TORTEZO.Framework.Base.Cotea
         /// fields, 11 is the markets, and 12-14 are present only for non-soccer bets. Any parse
         /// failure is logged, and the object is left partly filled.
         /// </summary>
-        public CoteaBetPicks(string xx)
+        public CoteaBetPicks(string text)
         {
             try
             {
-                var oddspars = xx.Split('#');
+                var oddspars = text.Split('#');
                 UInt64.TryParse(oddspars[0], out MatchID);
                 UInt64.TryParse(oddspars[1], out TeamHomeID);
                 UInt64.TryParse(oddspars[2], out TeamAwayID);

@@ -16,7 +16,7 @@ namespace TORTEZO.Framework.Base.Cotea
     /// </summary>
     public class CoteaMatch : CoteaMatchBase
     {
-        public CoteaMatch(CoteaTournament t, string[] match, DateTime lidb)
+        public CoteaMatch(CoteaTournament t, string[] match, DateTime dayTarget)
         {
             Tournament = t;
             UInt64.TryParse(match[0], out MatchID);
@@ -24,12 +24,12 @@ namespace TORTEZO.Framework.Base.Cotea
             UInt64.TryParse(match[2], out TeamAwayID);
             TeamHomeName = match[3];
             TeamAwayName = match[4];
-            // A time that starts with a letter is relative to lidb's date: the first letter gives
-            // the hour and the second the minute, both decoded from base 'A'. Otherwise it is an
-            // OLE date number.
+            // A time that starts with a letter is relative to dayTarget's date: the first letter
+            // gives the hour and the second the minute, both decoded from base 'A'. Otherwise it is
+            // an OLE date number.
             if (!Char.IsDigit(match[5][0]))
             {
-                MatchTime = lidb.Date.AddHours(CoteaMatchScore.UnBaseA(match[5][0], 'A')).AddMinutes(CoteaMatchScore.UnBaseA(match[5][1], 'A'));
+                MatchTime = dayTarget.Date.AddHours(CoteaMatchScore.UnBaseA(match[5][0], 'A')).AddMinutes(CoteaMatchScore.UnBaseA(match[5][1], 'A'));
             }
             else
             {               
@@ -242,16 +242,16 @@ namespace TORTEZO.Framework.Base.Cotea
 
             // The prefix "L" marks live and "l" marks upcoming live. The constructor strips this
             // prefix again.
-            var xx_ = IsLive ? "L" : (IsUpcomingLive ? "l" : "");
-            xx_ += MatchID.ToString() + "#" + TeamHomeID.ToString() + "#" + TeamAwayID.ToString() + "#" + TeamHomeName + "#" + TeamAwayName + "#" + MatchMdjsCode + "#" +
+            var line = IsLive ? "L" : (IsUpcomingLive ? "l" : "");
+            line += MatchID.ToString() + "#" + TeamHomeID.ToString() + "#" + TeamAwayID.ToString() + "#" + TeamHomeName + "#" + TeamAwayName + "#" + MatchMdjsCode + "#" +
                  MatchMarketsID + "#" +
                  doublevalue;
             // The restriction character comes first, then each odd as its change character
             // followed by its value, separated by '|'.
-            xx_ += "#" + MarketMinimumRestriction+(Odd1Change + Odd1Value) + "|" + (OddXChange + OddXValue) + "|" + (Odd2Change + Odd2Value);
-            xx_ += "#" + TeamHomeFlag;
-            xx_ += "#" + TeamAwayFlag;
-            return xx_;
+            line += "#" + MarketMinimumRestriction+(Odd1Change + Odd1Value) + "|" + (OddXChange + OddXValue) + "|" + (Odd2Change + Odd2Value);
+            line += "#" + TeamHomeFlag;
+            line += "#" + TeamAwayFlag;
+            return line;
 
         }
 

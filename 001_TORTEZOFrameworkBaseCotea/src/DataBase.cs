@@ -143,7 +143,7 @@ namespace TORTEZO.Framework.Base.Cotea
             Value = VV[2];
         }
 
-        public CoteaOdd(string IDX, CoteaEngine Engine, string V)
+        public CoteaOdd(string marketFixedId, CoteaEngine Engine, string V)
         {
             if (!string.IsNullOrEmpty(V))
             {
@@ -158,13 +158,13 @@ namespace TORTEZO.Framework.Base.Cotea
                 // other than active.
                 Value = vv[1];
                 Status = vv.Length > 2 ? vv[2] : "active";
-                Name = VV.Length > 1 ? VV[1] : Engine?.CoteaOddsDataBaseTools.GetOddName(IDX, ID);
+                Name = VV.Length > 1 ? VV[1] : Engine?.CoteaOddsDataBaseTools.GetOddName(marketFixedId, ID);
             }
         }
 
-        public string ToStringMini(string IDX, CoteaEngine Engine)
+        public string ToStringMini(string marketFixedId, CoteaEngine Engine)
         {
-            return ToStringMini(IDX, Engine?.CoteaOddsDataBaseTools);
+            return ToStringMini(marketFixedId, Engine?.CoteaOddsDataBaseTools);
         }
 
         /// <summary>
@@ -172,7 +172,7 @@ namespace TORTEZO.Framework.Base.Cotea
         /// and status "suspended" give "3#2.10#suspended". A null Status is written as "#", not as
         /// active. The name is appended only when the database is given and does not know the id.
         /// </summary>
-        public string ToStringMini(string IDX, CoteaOddData.CoteaMarketDataBase MarketDataBase)
+        public string ToStringMini(string marketFixedId, CoteaOddData.CoteaMarketDataBase MarketDataBase)
         {
             var id = ID.Split('_').Last();
             var s = (OddChange == '0' ? string.Empty : OddChange.ToString())
@@ -184,7 +184,7 @@ namespace TORTEZO.Framework.Base.Cotea
 
             if (MarketDataBase != null)
             {
-                if (MarketDataBase.OddDataWitdhID(IDX, id) == null) s += '@' + Name;
+                if (MarketDataBase.OddDataWitdhID(marketFixedId, id) == null) s += '@' + Name;
             }
 
             return s;

@@ -47,14 +47,14 @@ namespace TORTEZO.Framework.Base.Cotea
             SetPreFetchUrlDic(prefetchurPart);
         }
 
-        private static void SetPreFetchUrlDic(string dchStr)
+        private static void SetPreFetchUrlDic(string preFetchUrlLine)
         {
             // A fresh dictionary replaces the old one each call, so an empty or null string leaves
             // no prefetch links.
             PreFetchUrls = new Dictionary<string, List<string>>();
-            if (!string.IsNullOrEmpty(dchStr))
+            if (!string.IsNullOrEmpty(preFetchUrlLine))
             {
-                foreach (var pstr in dchStr.Split('#'))
+                foreach (var pstr in preFetchUrlLine.Split('#'))
                 {
                     var parts = pstr.Split('@');
                     // Entries are "key@link|link"; a duplicate key makes Add throw, and an entry

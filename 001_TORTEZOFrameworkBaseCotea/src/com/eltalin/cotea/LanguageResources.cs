@@ -47,7 +47,7 @@ namespace com.eltalin.cotea
         /// Reads the three saved codes; if any one of them is missing or empty, all three are reset
         /// from the device language and written back before being applied.
         /// </summary>
-        public static void InitLanguage(string deviceLang ,CoteaEngine Copahe)
+        public static void InitLanguage(string deviceLang ,CoteaEngine engine)
         {
 
 
@@ -89,7 +89,7 @@ namespace com.eltalin.cotea
             }
             // Applied only after saving, so the files already hold the first-run defaults when the
             // resource list is loaded.
-            SetCurrentLangage(LangCode, BetLangCode, TeamLangCode, Copahe);
+            SetCurrentLangage(LangCode, BetLangCode, TeamLangCode, engine);
         }
 
         /// <summary>
@@ -148,7 +148,7 @@ namespace com.eltalin.cotea
         /// Sets the three codes first, then loads the text list for the screen language only; bet
         /// and team codes do not affect which list is loaded.
         /// </summary>
-        public static void SetCurrentLangage(short lang, short betLang, short teamLang, CoteaEngine Copahe)
+        public static void SetCurrentLangage(short lang, short betLang, short teamLang, CoteaEngine engine)
         {
             TeamsCurrentLangage = teamLang;
             BetsCurrentLangage = betLang;
@@ -158,7 +158,7 @@ namespace com.eltalin.cotea
                 // Code 2 maps to "Ar", 0 to "Fr", and every other value to "En". If loading fails,
                 // the error is logged and CurrentLangageList keeps its previous value, which is
                 // null on first use.
-                CurrentLangageList = Copahe.GetLangueResourcesFunction(
+                CurrentLangageList = engine.GetLangueResourcesFunction(
                     CurrentLangage == 2 ? "Ar" : (CurrentLangage == 0) ? "Fr" : "En");
             }
             catch (System.Exception ex)
