@@ -40,7 +40,7 @@ namespace TORTEZO.Framework.Base.Cotea
 					var MustBeLive = match.MustBeLive;
 					// Cache lifetime depends on how soon the match starts; the same value is sent
 					// to the server request, so both sources age data by one rule.
-					var Validity = CaluclatedMarketsValidityInMinutes(engine, match);					
+					var Validity = CalculatedMarketsValidityInMinutes(engine, match);					
 					// A match that must be live always skips the local file and goes to the server
 					// or feed.
 					if (MustBeLive || !Result.UpdateMarketsFromDisk(engine, Validity))
@@ -294,7 +294,7 @@ namespace TORTEZO.Framework.Base.Cotea
 		}
 
 
-		private static double CaluclatedMarketsValidityInMinutes(CoteaEngine engine, CoteaMatchMdjsBase match)
+		private static double CalculatedMarketsValidityInMinutes(CoteaEngine engine, CoteaMatchMdjsBase match)
 		{
 			try
 			{

@@ -1007,10 +1007,8 @@ namespace TORTEZO.Framework.Base.Cotea
                 else
                 {
                     // With no usable file the date is set 900 minutes (15 hours) before now, so
-                    // the first check treats the server as long overdue. The variable name says 15
-                    // minutes but the offset is 900.
-                    DateTime minus15minutes = DateTime.UtcNow;
-                    LastServerCheckDate = minus15minutes.AddMinutes(-900);
+                    // the first check treats the server as long overdue.
+                    LastServerCheckDate = DateTime.UtcNow.AddMinutes(-900);
                 }
             }
            

@@ -115,18 +115,18 @@ namespace TORTEZO.Framework.Base.Cotea
         /// Toggles the clicked odd on the ticket pick: adds or replaces it, or removes the whole
         /// market when the same odd is clicked again.
         /// </summary>
-        public static void UpdateDataAfterOddClick(CoteaBetPicks betPickToUpdtate, CoteaMatchMdjsWithMarkets Match, string ClickedOddMarketID, string ClickedOddId, out int indexOfUpdateMatchPick, out bool IsMatchPickUpdated)
+        public static void UpdateDataAfterOddClick(CoteaBetPicks betPickToUpdate, CoteaMatchMdjsWithMarkets Match, string ClickedOddMarketID, string ClickedOddId, out int indexOfUpdateMatchPick, out bool IsMatchPickUpdated)
         {
             IsMatchPickUpdated = false;
             indexOfUpdateMatchPick = 0;
-            var filtre = betPickToUpdtate.Markets.FirstOrDefault(m => m.FixedID == ClickedOddMarketID);
+            var filtre = betPickToUpdate.Markets.FirstOrDefault(m => m.FixedID == ClickedOddMarketID);
             CoteaOdd co = null;
             if (filtre == null)
             {
                 // Copies are stored so that editing the ticket does not change the match's own
                 // market and odd objects.
                 filtre = Match.Markets.FirstOrDefault(m => m.FixedID == ClickedOddMarketID).Copy();
-                betPickToUpdtate.Markets.Add(filtre);
+                betPickToUpdate.Markets.Add(filtre);
                 IsMatchPickUpdated = true;
             }
             else
@@ -137,7 +137,7 @@ namespace TORTEZO.Framework.Base.Cotea
             {
                 co = Match.Markets.FirstOrDefault(m => m.FixedID == ClickedOddMarketID).Odds.FirstOrDefault(o => o.ID == ClickedOddId).Copy();
                 // A non-negative index means the market now holds the clicked odd.
-                indexOfUpdateMatchPick = betPickToUpdtate.Markets.FindIndex(m => m.FixedID == ClickedOddMarketID);
+                indexOfUpdateMatchPick = betPickToUpdate.Markets.FindIndex(m => m.FixedID == ClickedOddMarketID);
                 filtre.Odds.Clear();
                 filtre.Odds.Add(co);
             }
@@ -146,9 +146,9 @@ namespace TORTEZO.Framework.Base.Cotea
                 filtre.Odds.Clear();
                 // A removal is reported as a negated index; index 0 gives 0, which looks the same
                 // as an update at position 0.
-                indexOfUpdateMatchPick = -1 * betPickToUpdtate.Markets.FindIndex(m => m.FixedID == ClickedOddMarketID);
+                indexOfUpdateMatchPick = -1 * betPickToUpdate.Markets.FindIndex(m => m.FixedID == ClickedOddMarketID);
                 IsMatchPickUpdated = true;
-                betPickToUpdtate.Markets.Remove(filtre);
+                betPickToUpdate.Markets.Remove(filtre);
             }
         }
 

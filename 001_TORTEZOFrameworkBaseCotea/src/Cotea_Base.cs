@@ -245,14 +245,14 @@ namespace TORTEZO.Framework.Base.Cotea
 
 
             /// <summary>
-            /// return true if odd is validated
+            /// return true if the odd could be checked; validated tells whether it won
             /// </summary>
-            public bool IsOddValidated(CoteaMatchScore e, string OddID, out bool canCheck, string UnsecureModeCustomFormula, string offset)
+            public bool IsOddValidated(CoteaMatchScore e, string OddID, out bool validated, string UnsecureModeCustomFormula, string offset)
             {
-                // Returns true only when a formula could be applied. canCheck then carries the
+                // Returns true only when a formula could be applied. validated then carries the
                 // formula's result. It returns false when data is incomplete, no formula exists,
                 // or any step throws.
-                canCheck = false;
+                validated = false;
                 try
                 {
                     var fdata = e.GetCalculableData();
@@ -271,7 +271,7 @@ namespace TORTEZO.Framework.Base.Cotea
                                 fdata.HomeFinal += int.Parse(s[0]);
                                 fdata.AwayFinal += int.Parse(s[1]);
                             }
-                            canCheck = fdata.IsBetValidated(formula);
+                            validated = fdata.IsBetValidated(formula);
                             return true;
                         }
                     }
