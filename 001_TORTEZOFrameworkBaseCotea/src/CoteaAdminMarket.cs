@@ -38,8 +38,7 @@ namespace TORTEZO.Framework.Base.Cotea
             {
                 try
                 {
-                    var ret = new CoteaAdminOdd(odd);
-                    Odds.Add(ret);
+                    Odds.Add(new CoteaAdminOdd(odd));
                 }
                 catch (Exception e)
                 {

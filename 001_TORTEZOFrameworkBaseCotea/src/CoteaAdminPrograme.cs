@@ -63,7 +63,7 @@ namespace TORTEZO.Framework.Base.Cotea
             {
                 homeContent = parameters.MDJSMobileHomeUrl.GetContentFromWebpage("POST", null,
                     parameters.MdjsServerHeaderCanvas);
-                homeContent.ToFile(folder + "homecontentjson.txt");
+                homeContent.ToFile(homePath);
             }
 
             var tournamentIds = new List<string>();

@@ -83,7 +83,7 @@ namespace TORTEZO.Framework.Base.Cotea
 									engine.AsyncExecution.Invoke(() =>
 									{
 										Result.Export(exported);
-										return (object)null;
+										return null;
 									}, null, null);									
 								}
 							}

@@ -232,7 +232,7 @@ namespace TORTEZO.Framework.Base.Cotea
 
             Ticketwiner = GetStringFromDictionnay(stringsParameters, nameof(Ticketwiner));
 
-            LinkVerifyTicket = GetStringFromDictionnay(stringsParameters, nameof(LinkVerifyTicket)); ;
+            LinkVerifyTicket = GetStringFromDictionnay(stringsParameters, nameof(LinkVerifyTicket));
             CanvasProxy = GetStringFromDictionnay(stringsParameters, nameof(CanvasProxy));
             CanvasProxyCode = GetStringFromDictionnay(stringsParameters, nameof(CanvasProxyCode));
 

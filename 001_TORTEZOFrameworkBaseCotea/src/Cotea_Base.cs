@@ -85,7 +85,7 @@ namespace TORTEZO.Framework.Base.Cotea
                 IsUpcomingLive = bool.Parse(oddspars[6]);
                 // Replaces comma and Arabic decimal separators with '.' so the invariant parse
                 // accepts a value written under any culture.
-                var doublevalue = double.Parse(oddspars[7].Replace(",", ".").Replace("٫", ".").Replace("٫", "."), NumberStyles.Any, NumberFormatInfo.InvariantInfo);
+                var doublevalue = double.Parse(oddspars[7].Replace(",", ".").Replace("٫", "."), NumberStyles.Any, NumberFormatInfo.InvariantInfo);
                 MatchTime = DateTime.FromOADate(doublevalue);
                 UInt64.TryParse(oddspars[8], out BetTournamentID);
                 MatchMarketsID = oddspars[9];

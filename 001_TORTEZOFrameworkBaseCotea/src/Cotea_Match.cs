@@ -302,7 +302,6 @@ namespace TORTEZO.Framework.Base.Cotea
                 // A MatchMarketsID that is not numeric, or has no coupon entry, leaves
                 // MatchCouponCode null.
                 CoteaCouponCodes.CouponCodes.TryGetValue(int.Parse(MatchMarketsID), out MatchCouponCode);
-                string.IsNullOrEmpty(MatchCouponCode);
             }
             catch (Exception)
             {

@@ -97,8 +97,7 @@ namespace TORTEZO.Framework.Base.Cotea
         {
             // Each line must hold at least thirteen '#' fields, or the constructor throws and the
             // whole load fails.
-            var l = from string s in fn.FileToList() select new MatchResult(s);
-            return l.ToList();
+            return (from s in fn.FileToList() select new MatchResult(s)).ToList();
         }
 
         public static void SaveCollection(List<MatchResult> l, string fn)

@@ -40,8 +40,7 @@ namespace TORTEZO.Framework.Base.Cotea
         public static MdjsSportsSchedule MakeInstanceFromFile(string fn)
         {
             // A null file name gives a null string, so MakeInstance returns null.
-            string s = fn?.FromFile();
-            return MakeInstance(s);
+            return MakeInstance(fn?.FromFile());
         }
 
         public MdjsSportsSchedule(string s)
