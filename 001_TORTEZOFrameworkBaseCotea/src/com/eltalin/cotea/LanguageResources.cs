@@ -17,19 +17,19 @@ namespace com.eltalin.cotea
         /// doesn't change according to the selected leagues)
         /// fr=0 en=1 ar=2
         /// </summary>
-        public static short CurrentLangage = 0;
+        public static short CurrentLangage = LangageEnum.Français;
 
         /// <summary>
         /// it's the selected language for
         /// the Bet Labels (it is set by user from settings)
         /// fr=0 en=1 ar=2
         /// </summary>
-        public static short BetsCurrentLangage = 0;
+        public static short BetsCurrentLangage = LangageEnum.Français;
 
         /// <summary>
         /// same as betscurrent Language but for the teamNames and tournaments (teams nick)
         /// </summary>
-        public static short TeamsCurrentLangage = 0;
+        public static short TeamsCurrentLangage = LangageEnum.Français;
 
         /// <summary>
         /// it is a place holder for the current list of localized strings
@@ -68,10 +68,10 @@ namespace com.eltalin.cotea
                         LangCode = BetLangCode = TeamLangCode = 2;
                         break;
                     case "fr":
-                        LangCode = BetLangCode = TeamLangCode = 0;
+                        LangCode = BetLangCode = TeamLangCode = LangageEnum.Français;
                         break;
                     default:
-                        LangCode = BetLangCode = TeamLangCode = 1;
+                        LangCode = BetLangCode = TeamLangCode = LangageEnum.English;
                         break;
                 }
 
@@ -159,7 +159,7 @@ namespace com.eltalin.cotea
                 // the error is logged and CurrentLangageList keeps its previous value, which is
                 // null on first use.
                 CurrentLangageList = engine.GetLangueResourcesFunction(
-                    CurrentLangage == 2 ? "Ar" : (CurrentLangage == 0) ? "Fr" : "En");
+                    CurrentLangage == 2 ? "Ar" : (CurrentLangage == LangageEnum.Français) ? "Fr" : "En");
             }
             catch (System.Exception ex)
             {
@@ -168,16 +168,16 @@ namespace com.eltalin.cotea
         }
 
         public static bool IsCurrentLangageArabic { get => (CurrentLangage == 2); }
-        public static bool IsCurrentLangageFrench { get => CurrentLangage == 0; }
-        public static bool IsCurrentLangageEnglish { get => CurrentLangage == 1; }
+        public static bool IsCurrentLangageFrench { get => CurrentLangage == LangageEnum.Français; }
+        public static bool IsCurrentLangageEnglish { get => CurrentLangage == LangageEnum.English; }
 
         public static bool IsBetsCurrentLangageArabic { get => (BetsCurrentLangage == 2); }
-        public static bool IsBetsCurrentLangageFrench { get => (BetsCurrentLangage == 0); }
-        public static bool IsBetsCurrentLangageEnglish { get => (BetsCurrentLangage == 1); }
+        public static bool IsBetsCurrentLangageFrench { get => (BetsCurrentLangage == LangageEnum.Français); }
+        public static bool IsBetsCurrentLangageEnglish { get => (BetsCurrentLangage == LangageEnum.English); }
 
         public static bool IsTeamsCurrentLangageArabic { get => (TeamsCurrentLangage == 2); }
-        public static bool IsTeamsCurrentLangageFrench { get => (TeamsCurrentLangage == 0); }
-        public static bool IsTeamsCurrentLangageEnglish { get => (TeamsCurrentLangage == 1); }
+        public static bool IsTeamsCurrentLangageFrench { get => (TeamsCurrentLangage == LangageEnum.Français); }
+        public static bool IsTeamsCurrentLangageEnglish { get => (TeamsCurrentLangage == LangageEnum.English); }
 
 
         /// <summary>
