@@ -206,293 +206,293 @@ namespace TORTEZO.Framework.Base.Cotea
         public void LoadFromDictionnaryToParameters(IDictionary<string, string> stringsParameters)
         {
 
-            DefaultUserAgent = GetStringFromDictionnay(stringsParameters, "DefaultUserAgent");
-            HeadersEntries = GetStringFromDictionnay(stringsParameters, "HeadersEntries");
+            DefaultUserAgent = GetStringFromDictionary(stringsParameters, "DefaultUserAgent");
+            HeadersEntries = GetStringFromDictionary(stringsParameters, "HeadersEntries");
 
 
-            CoteaJobsLink = GetStringFromDictionnay(stringsParameters, nameof(CoteaJobsLink));
+            CoteaJobsLink = GetStringFromDictionary(stringsParameters, nameof(CoteaJobsLink));
 
-            CoteaClientProgramUrl = GetStringFromDictionnay(stringsParameters, nameof(CoteaClientProgramUrl));
+            CoteaClientProgramUrl = GetStringFromDictionary(stringsParameters, nameof(CoteaClientProgramUrl));
 
-            CoteaParametersFileUrl = GetStringFromDictionnay(stringsParameters, nameof(CoteaParametersFileUrl));
+            CoteaParametersFileUrl = GetStringFromDictionary(stringsParameters, nameof(CoteaParametersFileUrl));
 
-            CoteaMarketDabatabseFileUrl = GetStringFromDictionnay(stringsParameters, nameof(CoteaMarketDabatabseFileUrl));
-
-
-            SportradarMatchLink = GetStringFromDictionnay(stringsParameters, nameof(SportradarMatchLink));
-
-            SportradarSeasonLink = GetStringFromDictionnay(stringsParameters, nameof(SportradarSeasonLink));
-            FlagsLink = GetStringFromDictionnay(stringsParameters, nameof(FlagsLink));
-
-            TicketCanceledCode = GetStringFromDictionnay(stringsParameters, nameof(TicketCanceledCode));
-
-            TicketWidtdrawn = GetStringFromDictionnay(stringsParameters, nameof(TicketWidtdrawn));
-
-            TicketLoser = GetStringFromDictionnay(stringsParameters, nameof(TicketLoser));
-
-            Ticketwiner = GetStringFromDictionnay(stringsParameters, nameof(Ticketwiner));
-
-            LinkVerifyTicket = GetStringFromDictionnay(stringsParameters, nameof(LinkVerifyTicket));
-            CanvasProxy = GetStringFromDictionnay(stringsParameters, nameof(CanvasProxy));
-            CanvasProxyCode = GetStringFromDictionnay(stringsParameters, nameof(CanvasProxyCode));
-
-            MatchMiniInfoLink = GetStringFromDictionnay(stringsParameters, nameof(MatchMiniInfoLink));
-
-            MatchAnalyzeOneLink = GetStringFromDictionnay(stringsParameters, nameof(MatchAnalyzeOneLink));
-            MatchAnalyzeTwoLink = GetStringFromDictionnay(stringsParameters, nameof(MatchAnalyzeTwoLink));
-
-            SeasonInjuriesLink = GetStringFromDictionnay(stringsParameters, nameof(SeasonInjuriesLink));
-
-            MarketsLink = GetStringFromDictionnay(stringsParameters, nameof(MarketsLink));
-
-            TeamsLastResultsLink = GetStringFromDictionnay(stringsParameters, nameof(TeamsLastResultsLink));
-            TeamsLastGamesLink = GetStringFromDictionnay(stringsParameters, nameof(TeamsLastGamesLink));
-            HtoHLink = GetStringFromDictionnay(stringsParameters, nameof(HtoHLink));
-
-            TemplateLinkGetMatchEvents = GetStringFromDictionnay(stringsParameters, nameof(TemplateLinkGetMatchEvents));
-
-            TemplateLinkGetMatchResume = GetStringFromDictionnay(stringsParameters, nameof(TemplateLinkGetMatchResume));
-
-            LinkGamesScheduleWeb = GetStringFromDictionnay(stringsParameters, nameof(LinkGamesScheduleWeb));
+            CoteaMarketDabatabseFileUrl = GetStringFromDictionary(stringsParameters, nameof(CoteaMarketDabatabseFileUrl));
 
 
-            GameMarketsDefaultValidityInMinutes = GetDoubleFromDictionnay(stringsParameters, nameof(GameMarketsDefaultValidityInMinutes));
-            GameLiveMarketsValidityInMinutes = GetDoubleFromDictionnay(stringsParameters, nameof(GameLiveMarketsValidityInMinutes));
-            GamesScheduleValidityInMinutes = GetDoubleFromDictionnay(stringsParameters, nameof(GamesScheduleValidityInMinutes));
+            SportradarMatchLink = GetStringFromDictionary(stringsParameters, nameof(SportradarMatchLink));
 
-            GamesScheduleTodayLocalValidityMultiplicator = GetDoubleFromDictionnay(stringsParameters, nameof(GamesScheduleTodayLocalValidityMultiplicator));
-            GamesScheduleTodaySaveValidityMultiplicator = GetDoubleFromDictionnay(stringsParameters, nameof(GamesScheduleTodaySaveValidityMultiplicator));
-            GamesScheduleFutureValidityMultiplicator = GetDoubleFromDictionnay(stringsParameters, nameof(GamesScheduleFutureValidityMultiplicator));
+            SportradarSeasonLink = GetStringFromDictionary(stringsParameters, nameof(SportradarSeasonLink));
+            FlagsLink = GetStringFromDictionary(stringsParameters, nameof(FlagsLink));
+
+            TicketCanceledCode = GetStringFromDictionary(stringsParameters, nameof(TicketCanceledCode));
+
+            TicketWidtdrawn = GetStringFromDictionary(stringsParameters, nameof(TicketWidtdrawn));
+
+            TicketLoser = GetStringFromDictionary(stringsParameters, nameof(TicketLoser));
+
+            Ticketwiner = GetStringFromDictionary(stringsParameters, nameof(Ticketwiner));
+
+            LinkVerifyTicket = GetStringFromDictionary(stringsParameters, nameof(LinkVerifyTicket));
+            CanvasProxy = GetStringFromDictionary(stringsParameters, nameof(CanvasProxy));
+            CanvasProxyCode = GetStringFromDictionary(stringsParameters, nameof(CanvasProxyCode));
+
+            MatchMiniInfoLink = GetStringFromDictionary(stringsParameters, nameof(MatchMiniInfoLink));
+
+            MatchAnalyzeOneLink = GetStringFromDictionary(stringsParameters, nameof(MatchAnalyzeOneLink));
+            MatchAnalyzeTwoLink = GetStringFromDictionary(stringsParameters, nameof(MatchAnalyzeTwoLink));
+
+            SeasonInjuriesLink = GetStringFromDictionary(stringsParameters, nameof(SeasonInjuriesLink));
+
+            MarketsLink = GetStringFromDictionary(stringsParameters, nameof(MarketsLink));
+
+            TeamsLastResultsLink = GetStringFromDictionary(stringsParameters, nameof(TeamsLastResultsLink));
+            TeamsLastGamesLink = GetStringFromDictionary(stringsParameters, nameof(TeamsLastGamesLink));
+            HtoHLink = GetStringFromDictionary(stringsParameters, nameof(HtoHLink));
+
+            TemplateLinkGetMatchEvents = GetStringFromDictionary(stringsParameters, nameof(TemplateLinkGetMatchEvents));
+
+            TemplateLinkGetMatchResume = GetStringFromDictionary(stringsParameters, nameof(TemplateLinkGetMatchResume));
+
+            LinkGamesScheduleWeb = GetStringFromDictionary(stringsParameters, nameof(LinkGamesScheduleWeb));
 
 
-            ProgramDiskVersionValidityInMinutes = GetDoubleFromDictionnay(stringsParameters, nameof(ProgramDiskVersionValidityInMinutes));
-            GamesStatisticsValidityInMInutes = GetDoubleFromDictionnay(stringsParameters, nameof(GamesStatisticsValidityInMInutes));
+            GameMarketsDefaultValidityInMinutes = GetDoubleFromDictionary(stringsParameters, nameof(GameMarketsDefaultValidityInMinutes));
+            GameLiveMarketsValidityInMinutes = GetDoubleFromDictionary(stringsParameters, nameof(GameLiveMarketsValidityInMinutes));
+            GamesScheduleValidityInMinutes = GetDoubleFromDictionary(stringsParameters, nameof(GamesScheduleValidityInMinutes));
 
-            RunningGameMatchInfoValidityInSeconds = GetDoubleFromDictionnay(stringsParameters, nameof(RunningGameMatchInfoValidityInSeconds));
+            GamesScheduleTodayLocalValidityMultiplicator = GetDoubleFromDictionary(stringsParameters, nameof(GamesScheduleTodayLocalValidityMultiplicator));
+            GamesScheduleTodaySaveValidityMultiplicator = GetDoubleFromDictionary(stringsParameters, nameof(GamesScheduleTodaySaveValidityMultiplicator));
+            GamesScheduleFutureValidityMultiplicator = GetDoubleFromDictionary(stringsParameters, nameof(GamesScheduleFutureValidityMultiplicator));
 
-           NoRunningGameMatchInfoValidityInMinutes = GetDoubleFromDictionnay(stringsParameters, nameof(NoRunningGameMatchInfoValidityInMinutes));
-			NotStartedGameWhenToReCheckInMinutes = GetDoubleFromDictionnay(stringsParameters, nameof(NotStartedGameWhenToReCheckInMinutes));
+
+            ProgramDiskVersionValidityInMinutes = GetDoubleFromDictionary(stringsParameters, nameof(ProgramDiskVersionValidityInMinutes));
+            GamesStatisticsValidityInMInutes = GetDoubleFromDictionary(stringsParameters, nameof(GamesStatisticsValidityInMInutes));
+
+            RunningGameMatchInfoValidityInSeconds = GetDoubleFromDictionary(stringsParameters, nameof(RunningGameMatchInfoValidityInSeconds));
+
+           NoRunningGameMatchInfoValidityInMinutes = GetDoubleFromDictionary(stringsParameters, nameof(NoRunningGameMatchInfoValidityInMinutes));
+			NotStartedGameWhenToReCheckInMinutes = GetDoubleFromDictionary(stringsParameters, nameof(NotStartedGameWhenToReCheckInMinutes));
             
-			NotStartedGameWhenToReCheckPhase2InMinutes = GetDoubleFromDictionnay(stringsParameters, nameof(NotStartedGameWhenToReCheckPhase2InMinutes));
-			NotStartedGameNeedsPhase2ReChekPeriodInMinutes = GetDoubleFromDictionnay(stringsParameters, nameof(NotStartedGameNeedsPhase2ReChekPeriodInMinutes));
+			NotStartedGameWhenToReCheckPhase2InMinutes = GetDoubleFromDictionary(stringsParameters, nameof(NotStartedGameWhenToReCheckPhase2InMinutes));
+			NotStartedGameNeedsPhase2ReChekPeriodInMinutes = GetDoubleFromDictionary(stringsParameters, nameof(NotStartedGameNeedsPhase2ReChekPeriodInMinutes));
             
 
-            GameMarketsUpdateIntervalInMillSeconds = GetLongFromDictionnay(stringsParameters, nameof(GameMarketsUpdateIntervalInMillSeconds));
-            GameSchedulesUpdateIntervalInMillSeconds = GetLongFromDictionnay(stringsParameters, nameof(GameSchedulesUpdateIntervalInMillSeconds));
-            CoteaProgrammeUpdateIntervalInMillSeconds = GetLongFromDictionnay(stringsParameters, nameof(CoteaProgrammeUpdateIntervalInMillSeconds));
+            GameMarketsUpdateIntervalInMillSeconds = GetLongFromDictionary(stringsParameters, nameof(GameMarketsUpdateIntervalInMillSeconds));
+            GameSchedulesUpdateIntervalInMillSeconds = GetLongFromDictionary(stringsParameters, nameof(GameSchedulesUpdateIntervalInMillSeconds));
+            CoteaProgrammeUpdateIntervalInMillSeconds = GetLongFromDictionary(stringsParameters, nameof(CoteaProgrammeUpdateIntervalInMillSeconds));
 
 
-            GameOldAgeInMinutes = GetDoubleFromDictionnay(stringsParameters, nameof(GameOldAgeInMinutes));
-            GameOldAgeUpComingLiveInMinutes = GetDoubleFromDictionnay(stringsParameters, nameof(GameOldAgeUpComingLiveInMinutes));
+            GameOldAgeInMinutes = GetDoubleFromDictionary(stringsParameters, nameof(GameOldAgeInMinutes));
+            GameOldAgeUpComingLiveInMinutes = GetDoubleFromDictionary(stringsParameters, nameof(GameOldAgeUpComingLiveInMinutes));
 
-            FootBallTournamentListUrl = GetStringFromDictionnay(stringsParameters, nameof(FootBallTournamentListUrl));
+            FootBallTournamentListUrl = GetStringFromDictionary(stringsParameters, nameof(FootBallTournamentListUrl));
 
-            MDJSMobileHomeUrl = GetStringFromDictionnay(stringsParameters, nameof(MDJSMobileHomeUrl));
-            MDJSMobileEventUrl = GetStringFromDictionnay(stringsParameters, nameof(MDJSMobileEventUrl));
-            URlTournament = GetStringFromDictionnay(stringsParameters, nameof(URlTournament));
+            MDJSMobileHomeUrl = GetStringFromDictionary(stringsParameters, nameof(MDJSMobileHomeUrl));
+            MDJSMobileEventUrl = GetStringFromDictionary(stringsParameters, nameof(MDJSMobileEventUrl));
+            URlTournament = GetStringFromDictionary(stringsParameters, nameof(URlTournament));
 
-            PeriodBetweenInterstitialsInSeconds = GetDoubleFromDictionnay(stringsParameters, nameof(PeriodBetweenInterstitialsInSeconds));
+            PeriodBetweenInterstitialsInSeconds = GetDoubleFromDictionary(stringsParameters, nameof(PeriodBetweenInterstitialsInSeconds));
 
-            NoViewLoad = GetStringFromDictionnay(stringsParameters, nameof(NoViewLoad));
+            NoViewLoad = GetStringFromDictionary(stringsParameters, nameof(NoViewLoad));
 
-            QueryGamesFromTournament = GetStringFromDictionnay(stringsParameters, nameof(QueryGamesFromTournament));
+            QueryGamesFromTournament = GetStringFromDictionary(stringsParameters, nameof(QueryGamesFromTournament));
 
-            LastStableVersionCode = GetIntFromDictionnay(stringsParameters, nameof(LastStableVersionCode));
+            LastStableVersionCode = GetIntFromDictionary(stringsParameters, nameof(LastStableVersionCode));
 
-			MarketsLink2 = GetStringFromDictionnay(stringsParameters, nameof(MarketsLink2));
+			MarketsLink2 = GetStringFromDictionary(stringsParameters, nameof(MarketsLink2));
 
-			GoMarketsWay2 = GetBoolFromDictionnay(stringsParameters, nameof(GoMarketsWay2));
-
-
-			TemplateSeasonDetailsLink = GetStringFromDictionnay(stringsParameters, nameof(TemplateSeasonDetailsLink));
-
-			TemplateSeasonpreviousGamesLink = GetStringFromDictionnay(stringsParameters, nameof(TemplateSeasonpreviousGamesLink));
-
-			TemplateSeasonNextGamesLink = GetStringFromDictionnay(stringsParameters, nameof(TemplateSeasonNextGamesLink));
+			GoMarketsWay2 = GetBoolFromDictionary(stringsParameters, nameof(GoMarketsWay2));
 
 
-			NotAllowedStoresstring = GetStringFromDictionnay(stringsParameters, nameof(NotAllowedStoresstring));
+			TemplateSeasonDetailsLink = GetStringFromDictionary(stringsParameters, nameof(TemplateSeasonDetailsLink));
 
-         CoteaMarketsDabatabseFileUrlBackUp = GetStringFromDictionnay(stringsParameters, nameof(CoteaMarketsDabatabseFileUrlBackUp));
-			CoteaParametersFileUrlBackUp = GetStringFromDictionnay(stringsParameters, nameof(CoteaParametersFileUrlBackUp));
+			TemplateSeasonpreviousGamesLink = GetStringFromDictionary(stringsParameters, nameof(TemplateSeasonpreviousGamesLink));
 
-			GoServerToRecheckScheduleDurationInMinutes = GetDoubleFromDictionnay(stringsParameters, nameof(GoServerToRecheckScheduleDurationInMinutes));
+			TemplateSeasonNextGamesLink = GetStringFromDictionary(stringsParameters, nameof(TemplateSeasonNextGamesLink));
+
+
+			NotAllowedStoresstring = GetStringFromDictionary(stringsParameters, nameof(NotAllowedStoresstring));
+
+         CoteaMarketsDabatabseFileUrlBackUp = GetStringFromDictionary(stringsParameters, nameof(CoteaMarketsDabatabseFileUrlBackUp));
+			CoteaParametersFileUrlBackUp = GetStringFromDictionary(stringsParameters, nameof(CoteaParametersFileUrlBackUp));
+
+			GoServerToRecheckScheduleDurationInMinutes = GetDoubleFromDictionary(stringsParameters, nameof(GoServerToRecheckScheduleDurationInMinutes));
 			// '#'-separated match ids. Empty pieces are filtered out, so "12##34#" gives [12, 34].
 			// Any non-numeric id makes UInt64.Parse throw out of the whole load.
-			MatchIdsToIgnoreStatistisques = GetStringFromDictionnay(stringsParameters, nameof(MatchIdsToIgnoreStatistisques))
+			MatchIdsToIgnoreStatistisques = GetStringFromDictionary(stringsParameters, nameof(MatchIdsToIgnoreStatistisques))
 	   .Split(new char[] { '#' }).Where(a => a?.Length > 0).Select(id => UInt64.Parse(id)).ToArray();
 
-			MatchEventsTypes = GetStringFromDictionnay(stringsParameters, nameof(MatchEventsTypes))
+			MatchEventsTypes = GetStringFromDictionary(stringsParameters, nameof(MatchEventsTypes))
 			   .Split(new char[] { '#' }).Where(a => a.Length > 0).ToArray();
 
 			// Each '#'-separated piece is handed to the R33Interval constructor; empty pieces are
 			// skipped first.
-			GameLiveMarketsValidityIntervalsInMinutes = GetStringFromDictionnay(stringsParameters, nameof(GameLiveMarketsValidityIntervalsInMinutes))
+			GameLiveMarketsValidityIntervalsInMinutes = GetStringFromDictionary(stringsParameters, nameof(GameLiveMarketsValidityIntervalsInMinutes))
 				.Split(new char[] { '#' }).Where(a => a.Length > 0).Select(interval => new R33Interval(interval)).ToArray();
 
-			ExtractGamesFromTournamentJsonQuery = GetStringFromDictionnay(stringsParameters, nameof(ExtractGamesFromTournamentJsonQuery));
+			ExtractGamesFromTournamentJsonQuery = GetStringFromDictionary(stringsParameters, nameof(ExtractGamesFromTournamentJsonQuery));
 
 
-			TournamentsLogosLink = GetStringFromDictionnay(stringsParameters, nameof(TournamentsLogosLink));
+			TournamentsLogosLink = GetStringFromDictionary(stringsParameters, nameof(TournamentsLogosLink));
 
-			CategoriesLogosLink = GetStringFromDictionnay(stringsParameters, nameof(CategoriesLogosLink));
-
-
-			TournamentsLogosFileLink = GetStringFromDictionnay(stringsParameters, nameof(TournamentsLogosFileLink));
-
-			CategoriesLogosFileLink = GetStringFromDictionnay(stringsParameters, nameof(CategoriesLogosFileLink));
+			CategoriesLogosLink = GetStringFromDictionary(stringsParameters, nameof(CategoriesLogosLink));
 
 
-			TournamentsLogosFileBackupLink = GetStringFromDictionnay(stringsParameters, nameof(TournamentsLogosFileBackupLink));
+			TournamentsLogosFileLink = GetStringFromDictionary(stringsParameters, nameof(TournamentsLogosFileLink));
 
-			CategoriesLogosFileBackupLink = GetStringFromDictionnay(stringsParameters, nameof(CategoriesLogosFileBackupLink));
+			CategoriesLogosFileLink = GetStringFromDictionary(stringsParameters, nameof(CategoriesLogosFileLink));
+
+
+			TournamentsLogosFileBackupLink = GetStringFromDictionary(stringsParameters, nameof(TournamentsLogosFileBackupLink));
+
+			CategoriesLogosFileBackupLink = GetStringFromDictionary(stringsParameters, nameof(CategoriesLogosFileBackupLink));
 
 
 
-			TournamentsLogosUpdateFileLink = GetStringFromDictionnay(stringsParameters, nameof(TournamentsLogosUpdateFileLink));
-         TournamentsLogosUpdateFileBakcupLink = GetStringFromDictionnay(stringsParameters, nameof(TournamentsLogosUpdateFileBakcupLink));
+			TournamentsLogosUpdateFileLink = GetStringFromDictionary(stringsParameters, nameof(TournamentsLogosUpdateFileLink));
+         TournamentsLogosUpdateFileBakcupLink = GetStringFromDictionary(stringsParameters, nameof(TournamentsLogosUpdateFileBakcupLink));
          
-			CategoriesLogosFileUpdateLink = GetStringFromDictionnay(stringsParameters, nameof(CategoriesLogosFileUpdateLink));
-         CategoriesLogosFileUpdateBackupLink = GetStringFromDictionnay(stringsParameters, nameof(CategoriesLogosFileUpdateBackupLink));
+			CategoriesLogosFileUpdateLink = GetStringFromDictionary(stringsParameters, nameof(CategoriesLogosFileUpdateLink));
+         CategoriesLogosFileUpdateBackupLink = GetStringFromDictionary(stringsParameters, nameof(CategoriesLogosFileUpdateBackupLink));
          
 
-			CoteaTranslationFileUpdateUrl = GetStringFromDictionnay(stringsParameters, nameof(CoteaTranslationFileUpdateUrl));
-			CoteaTranslationFileUpdateBackUpUrl = GetStringFromDictionnay(stringsParameters, nameof(CoteaTranslationFileUpdateBackUpUrl));
+			CoteaTranslationFileUpdateUrl = GetStringFromDictionary(stringsParameters, nameof(CoteaTranslationFileUpdateUrl));
+			CoteaTranslationFileUpdateBackUpUrl = GetStringFromDictionary(stringsParameters, nameof(CoteaTranslationFileUpdateBackUpUrl));
 
-			CoteaLangageResourcesFileUrl = GetStringFromDictionnay(stringsParameters, nameof(CoteaLangageResourcesFileUrl));
-			CoteaLangageResourcesFileUrlBackUp = GetStringFromDictionnay(stringsParameters, nameof(CoteaLangageResourcesFileUrlBackUp));
-
-
-			PostponedMatchInfoValidityInMinutes = GetDoubleFromDictionnay(stringsParameters, nameof(PostponedMatchInfoValidityInMinutes));
-
-			AllGamesScheduleValidityInMinutes = GetDoubleFromDictionnay(stringsParameters, nameof(AllGamesScheduleValidityInMinutes));
-
-			MatchsResultsUpdateInSecondes = GetLongFromDictionnay(stringsParameters, nameof(MatchsResultsUpdateInSecondes));
-
-			WaitingPeriodBeforeCheckingJobsInMinutes = GetLongFromDictionnay(stringsParameters, nameof(WaitingPeriodBeforeCheckingJobsInMinutes));
-
-			AdsParameters2 = GetStringFromDictionnay(stringsParameters, nameof(AdsParameters2));
+			CoteaLangageResourcesFileUrl = GetStringFromDictionary(stringsParameters, nameof(CoteaLangageResourcesFileUrl));
+			CoteaLangageResourcesFileUrlBackUp = GetStringFromDictionary(stringsParameters, nameof(CoteaLangageResourcesFileUrlBackUp));
 
 
+			PostponedMatchInfoValidityInMinutes = GetDoubleFromDictionary(stringsParameters, nameof(PostponedMatchInfoValidityInMinutes));
+
+			AllGamesScheduleValidityInMinutes = GetDoubleFromDictionary(stringsParameters, nameof(AllGamesScheduleValidityInMinutes));
+
+			MatchsResultsUpdateInSecondes = GetLongFromDictionary(stringsParameters, nameof(MatchsResultsUpdateInSecondes));
+
+			WaitingPeriodBeforeCheckingJobsInMinutes = GetLongFromDictionary(stringsParameters, nameof(WaitingPeriodBeforeCheckingJobsInMinutes));
+
+			AdsParameters2 = GetStringFromDictionary(stringsParameters, nameof(AdsParameters2));
 
 
-			QrCodeMaxGames = GetIntFromDictionnay(stringsParameters, nameof(QrCodeMaxGames));
-
-			MinutesToGoDropBoxMdjsSchedule = GetDoubleFromDictionnay(stringsParameters, nameof(MinutesToGoDropBoxMdjsSchedule));
 
 
-			DropBoxMdjsSchedule = GetStringFromDictionnay(stringsParameters, nameof(DropBoxMdjsSchedule));
+			QrCodeMaxGames = GetIntFromDictionary(stringsParameters, nameof(QrCodeMaxGames));
+
+			MinutesToGoDropBoxMdjsSchedule = GetDoubleFromDictionary(stringsParameters, nameof(MinutesToGoDropBoxMdjsSchedule));
+
+
+			DropBoxMdjsSchedule = GetStringFromDictionary(stringsParameters, nameof(DropBoxMdjsSchedule));
 			
-			QrContentHeader = GetStringFromDictionnay(stringsParameters, nameof(QrContentHeader));
+			QrContentHeader = GetStringFromDictionary(stringsParameters, nameof(QrContentHeader));
 
 
-			QrBetContentHeader = GetStringFromDictionnay(stringsParameters, nameof(QrBetContentHeader));
+			QrBetContentHeader = GetStringFromDictionary(stringsParameters, nameof(QrBetContentHeader));
 
-			QrMontantContentHeader = GetStringFromDictionnay(stringsParameters, nameof(QrMontantContentHeader));
+			QrMontantContentHeader = GetStringFromDictionary(stringsParameters, nameof(QrMontantContentHeader));
 			
 
-			QrReminderResource = GetStringFromDictionnay(stringsParameters, nameof(QrReminderResource));
+			QrReminderResource = GetStringFromDictionary(stringsParameters, nameof(QrReminderResource));
 
-			SportsScheduleLinksDropBox = GetStringFromDictionnay(stringsParameters, nameof(SportsScheduleLinksDropBox));
+			SportsScheduleLinksDropBox = GetStringFromDictionary(stringsParameters, nameof(SportsScheduleLinksDropBox));
 
 
 			// TestDevices is a '#'-separated list with empty entries dropped, so an empty value
 			// gives an empty list rather than null.
-			TestDevices = GetStringFromDictionnay(stringsParameters, nameof(TestDevices))
+			TestDevices = GetStringFromDictionary(stringsParameters, nameof(TestDevices))
 				.Split(new char[] { '#' }).Where(s => !string.IsNullOrEmpty(s)).ToList();
 
-			MdjsSportsScheduleValidityInMinutes = GetDoubleFromDictionnay(stringsParameters, nameof(MdjsSportsScheduleValidityInMinutes));
+			MdjsSportsScheduleValidityInMinutes = GetDoubleFromDictionary(stringsParameters, nameof(MdjsSportsScheduleValidityInMinutes));
 
-			AdmobInterStitialUnitSeuil = GetIntFromDictionnay(stringsParameters, nameof(AdmobInterStitialUnitSeuil));
+			AdmobInterStitialUnitSeuil = GetIntFromDictionary(stringsParameters, nameof(AdmobInterStitialUnitSeuil));
 
 
-			AdImage = GetStringFromDictionnay(stringsParameters, nameof(AdImage));
+			AdImage = GetStringFromDictionary(stringsParameters, nameof(AdImage));
 
 			// The ?. has no effect here because the reader never returns null; Trim strips the
 			// whitespace that often surrounds remote values.
-			RemoveAds = GetStringFromDictionnay(stringsParameters, nameof(RemoveAds))?.Trim();
+			RemoveAds = GetStringFromDictionary(stringsParameters, nameof(RemoveAds))?.Trim();
 
-			AllPauses = GetStringFromDictionnay(stringsParameters, nameof(AllPauses))?.Trim();
+			AllPauses = GetStringFromDictionary(stringsParameters, nameof(AllPauses))?.Trim();
 
 
-			OpenUrlWaitingHours = GetIntFromDictionnay(stringsParameters, nameof(OpenUrlWaitingHours));
+			OpenUrlWaitingHours = GetIntFromDictionary(stringsParameters, nameof(OpenUrlWaitingHours));
 
 
 			// Ads are blocked only when the trimmed value is exactly "1". Any other value,
 			// including "true", leaves ads enabled.
-			BlockAllAds = GetStringFromDictionnay(stringsParameters, nameof(BlockAllAds))?.Trim() == "1";
+			BlockAllAds = GetStringFromDictionary(stringsParameters, nameof(BlockAllAds))?.Trim() == "1";
 
 
-			VerifyCouponClavierContent = GetStringFromDictionnay(stringsParameters, nameof(VerifyCouponClavierContent));
+			VerifyCouponClavierContent = GetStringFromDictionary(stringsParameters, nameof(VerifyCouponClavierContent));
 
-			URLSisalTicketImageMethod = GetStringFromDictionnay(stringsParameters, nameof(URLSisalTicketImageMethod));
-			URLSisalTicketImage = GetStringFromDictionnay(stringsParameters, nameof(URLSisalTicketImage));
-			ToBeReplacedInSisalTicketImageRequest = GetStringFromDictionnay(stringsParameters, nameof(ToBeReplacedInSisalTicketImageRequest));
-			SuccessJsonTokePAthForQrResponse = GetStringFromDictionnay(stringsParameters, nameof(SuccessJsonTokePAthForQrResponse));
-			SisalTicketResultUrl = GetStringFromDictionnay(stringsParameters, nameof(SisalTicketResultUrl));
-			SisalMarketsUrl = GetStringFromDictionnay(stringsParameters, nameof(SisalMarketsUrl));
-			SisalMarketDataExtraction = GetStringFromDictionnay(stringsParameters, nameof(SisalMarketDataExtraction));
-			SisalLiveMarketsUrl = GetStringFromDictionnay(stringsParameters, nameof(SisalLiveMarketsUrl));
-			SisalExpirationDateFormat = GetStringFromDictionnay(stringsParameters, nameof(SisalExpirationDateFormat));
-			ResultFromTicketSisalResponseJsonPath = GetStringFromDictionnay(stringsParameters, nameof(ResultFromTicketSisalResponseJsonPath));
+			URLSisalTicketImageMethod = GetStringFromDictionary(stringsParameters, nameof(URLSisalTicketImageMethod));
+			URLSisalTicketImage = GetStringFromDictionary(stringsParameters, nameof(URLSisalTicketImage));
+			ToBeReplacedInSisalTicketImageRequest = GetStringFromDictionary(stringsParameters, nameof(ToBeReplacedInSisalTicketImageRequest));
+			SuccessJsonTokePAthForQrResponse = GetStringFromDictionary(stringsParameters, nameof(SuccessJsonTokePAthForQrResponse));
+			SisalTicketResultUrl = GetStringFromDictionary(stringsParameters, nameof(SisalTicketResultUrl));
+			SisalMarketsUrl = GetStringFromDictionary(stringsParameters, nameof(SisalMarketsUrl));
+			SisalMarketDataExtraction = GetStringFromDictionary(stringsParameters, nameof(SisalMarketDataExtraction));
+			SisalLiveMarketsUrl = GetStringFromDictionary(stringsParameters, nameof(SisalLiveMarketsUrl));
+			SisalExpirationDateFormat = GetStringFromDictionary(stringsParameters, nameof(SisalExpirationDateFormat));
+			ResultFromTicketSisalResponseJsonPath = GetStringFromDictionary(stringsParameters, nameof(ResultFromTicketSisalResponseJsonPath));
 
 
-			ReplacementInSisalTicketImageRequest = GetStringFromDictionnay(stringsParameters, nameof(ReplacementInSisalTicketImageRequest));
+			ReplacementInSisalTicketImageRequest = GetStringFromDictionary(stringsParameters, nameof(ReplacementInSisalTicketImageRequest));
 
-		FullScreenAdHtmlContent = GetStringFromDictionnay(stringsParameters, nameof(FullScreenAdHtmlContent));
+		FullScreenAdHtmlContent = GetStringFromDictionary(stringsParameters, nameof(FullScreenAdHtmlContent));
 		
-		DurationToHideAfterAllowBAckPressInSeconds = GetLongFromDictionnay(stringsParameters, nameof(DurationToHideAfterAllowBAckPressInSeconds));
+		DurationToHideAfterAllowBAckPressInSeconds = GetLongFromDictionary(stringsParameters, nameof(DurationToHideAfterAllowBAckPressInSeconds));
 
 
-			DurationTillAllowBAckPressInSeconds = GetLongFromDictionnay(stringsParameters, nameof(DurationTillAllowBAckPressInSeconds));
+			DurationTillAllowBAckPressInSeconds = GetLongFromDictionary(stringsParameters, nameof(DurationTillAllowBAckPressInSeconds));
 
-			CustomAdAndNormalAdPeriodInMinutes = GetLongFromDictionnay(stringsParameters, nameof(CustomAdAndNormalAdPeriodInMinutes));
+			CustomAdAndNormalAdPeriodInMinutes = GetLongFromDictionary(stringsParameters, nameof(CustomAdAndNormalAdPeriodInMinutes));
 			
 
 
 
 
-			VerifyCouponCharsNumber = GetIntFromDictionnay(stringsParameters, nameof(VerifyCouponCharsNumber));
-			VerifyCouponButtonsPerRow = GetIntFromDictionnay(stringsParameters, nameof(VerifyCouponButtonsPerRow));
+			VerifyCouponCharsNumber = GetIntFromDictionary(stringsParameters, nameof(VerifyCouponCharsNumber));
+			VerifyCouponButtonsPerRow = GetIntFromDictionary(stringsParameters, nameof(VerifyCouponButtonsPerRow));
 
 
-			OddsValueIndex = GetIntFromDictionnay(stringsParameters, nameof(OddsValueIndex));
-			OddNameIndex = GetIntFromDictionnay(stringsParameters, nameof(OddNameIndex));
-			MatchNameIndex = GetIntFromDictionnay(stringsParameters, nameof(MatchNameIndex));
-			MarketNameIndex = GetIntFromDictionnay(stringsParameters, nameof(MarketNameIndex));
+			OddsValueIndex = GetIntFromDictionary(stringsParameters, nameof(OddsValueIndex));
+			OddNameIndex = GetIntFromDictionary(stringsParameters, nameof(OddNameIndex));
+			MatchNameIndex = GetIntFromDictionary(stringsParameters, nameof(MatchNameIndex));
+			MarketNameIndex = GetIntFromDictionary(stringsParameters, nameof(MarketNameIndex));
 
-			RecentQrLifeDurationInSeconds = GetDoubleFromDictionnay(stringsParameters, nameof(RecentQrLifeDurationInSeconds));
+			RecentQrLifeDurationInSeconds = GetDoubleFromDictionary(stringsParameters, nameof(RecentQrLifeDurationInSeconds));
 
-			CustomAdPeriodInMinutes = GetDoubleFromDictionnay(stringsParameters, nameof(CustomAdPeriodInMinutes));
+			CustomAdPeriodInMinutes = GetDoubleFromDictionary(stringsParameters, nameof(CustomAdPeriodInMinutes));
 
-			ReplaceValuesInQrGeneration = GetBoolFromDictionnay(stringsParameters, nameof(ReplaceValuesInQrGeneration));
-			ReplaceValuesInImageQrGeneration = GetBoolFromDictionnay(stringsParameters, nameof(ReplaceValuesInImageQrGeneration));
+			ReplaceValuesInQrGeneration = GetBoolFromDictionary(stringsParameters, nameof(ReplaceValuesInQrGeneration));
+			ReplaceValuesInImageQrGeneration = GetBoolFromDictionary(stringsParameters, nameof(ReplaceValuesInImageQrGeneration));
 			
-			ReplaceNamesInQrGeneration = GetBoolFromDictionnay(stringsParameters, nameof(ReplaceNamesInQrGeneration));
-			ReplaceNamesInImageQrGeneration = GetBoolFromDictionnay(stringsParameters, nameof(ReplaceNamesInImageQrGeneration));
+			ReplaceNamesInQrGeneration = GetBoolFromDictionary(stringsParameters, nameof(ReplaceNamesInQrGeneration));
+			ReplaceNamesInImageQrGeneration = GetBoolFromDictionary(stringsParameters, nameof(ReplaceNamesInImageQrGeneration));
 			
 
-			HeaderForSisalUrlTicketResult = GetDictionnayFromDictionnary(stringsParameters, nameof(HeaderForSisalUrlTicketResult));
-			HeaderForSisalUrlQr = GetDictionnayFromDictionnary(stringsParameters, nameof(HeaderForSisalUrlQr));
-			HeaderForSisalUrlQrImage = GetDictionnayFromDictionnary(stringsParameters, nameof(HeaderForSisalUrlQrImage));
+			HeaderForSisalUrlTicketResult = GetDictionaryFromDictionary(stringsParameters, nameof(HeaderForSisalUrlTicketResult));
+			HeaderForSisalUrlQr = GetDictionaryFromDictionary(stringsParameters, nameof(HeaderForSisalUrlQr));
+			HeaderForSisalUrlQrImage = GetDictionaryFromDictionary(stringsParameters, nameof(HeaderForSisalUrlQrImage));
 
-			OkhttpParamsLine = GetStringFromDictionnay(stringsParameters, nameof(OkhttpParamsLine));
-			QrJscript = GetStringFromDictionnay(stringsParameters, nameof(QrJscript));
-			QrJscirptUrl = GetStringFromDictionnay(stringsParameters, nameof(QrJscirptUrl));
-			PreFetchUrlLine = GetStringFromDictionnay(stringsParameters, nameof(PreFetchUrlLine));
+			OkhttpParamsLine = GetStringFromDictionary(stringsParameters, nameof(OkhttpParamsLine));
+			QrJscript = GetStringFromDictionary(stringsParameters, nameof(QrJscript));
+			QrJscirptUrl = GetStringFromDictionary(stringsParameters, nameof(QrJscirptUrl));
+			PreFetchUrlLine = GetStringFromDictionary(stringsParameters, nameof(PreFetchUrlLine));
 
 
-			MySslSettings = GetStringFromDictionnay(stringsParameters, nameof(MySslSettings));
+			MySslSettings = GetStringFromDictionary(stringsParameters, nameof(MySslSettings));
 
-			HeadearsUrlGetCouponViaWebView = GetDictionnayFromDictionnary(stringsParameters, nameof(HeadearsUrlGetCouponViaWebView));
+			HeadearsUrlGetCouponViaWebView = GetDictionaryFromDictionary(stringsParameters, nameof(HeadearsUrlGetCouponViaWebView));
 
-			UrlGetCouponViaWebView = GetStringFromDictionnay(stringsParameters, nameof(UrlGetCouponViaWebView));
+			UrlGetCouponViaWebView = GetStringFromDictionary(stringsParameters, nameof(UrlGetCouponViaWebView));
 
-			UrlGetMatchLiveViaWebview = GetStringFromDictionnay(stringsParameters, nameof(UrlGetMatchLiveViaWebview));
+			UrlGetMatchLiveViaWebview = GetStringFromDictionary(stringsParameters, nameof(UrlGetMatchLiveViaWebview));
 			
-			ISCouponViaWebView = GetBoolFromDictionnay(stringsParameters, nameof(ISCouponViaWebView));	
+			ISCouponViaWebView = GetBoolFromDictionary(stringsParameters, nameof(ISCouponViaWebView));	
 
-			ISGetMarketsViewWebView = GetBoolFromDictionnay(stringsParameters, nameof(ISGetMarketsViewWebView));	
+			ISGetMarketsViewWebView = GetBoolFromDictionary(stringsParameters, nameof(ISGetMarketsViewWebView));	
 
 			// AdmobParameters is '#'-separated: hours, min SDK, wifi flag, 4G flag, Pangle app id,
 			// rectangle unit, and optionally a banner unit and a main-menu banner unit. Example:
@@ -500,7 +500,7 @@ namespace TORTEZO.Framework.Base.Cotea
 			// keep their values.
 			try
 			{
-				var parametersAdmobSplit = GetStringFromDictionnay(stringsParameters, "AdmobParameters").Split(new[] { '#' });
+				var parametersAdmobSplit = GetStringFromDictionary(stringsParameters, "AdmobParameters").Split(new[] { '#' });
 				AdmobTimeInHours = double.Parse(parametersAdmobSplit[0], CultureInfo.InvariantCulture);
 				AdmobMinSdk = int.Parse(parametersAdmobSplit[1]);
 
@@ -609,7 +609,7 @@ namespace TORTEZO.Framework.Base.Cotea
 		/// Missing keys come back as string.Empty, never null, so the callers can split or replace
 		/// without null checks.
 		/// </summary>
-		static string GetStringFromDictionnay(IDictionary<string, string> stringsParameters, string key)
+		static string GetStringFromDictionary(IDictionary<string, string> stringsParameters, string key)
 		{
 			stringsParameters.TryGetValue(key, out string value);
 			return value ?? string.Empty;
@@ -620,29 +620,29 @@ namespace TORTEZO.Framework.Base.Cotea
 		/// parsed. This overwrites field initialisers such as OddsValueIndex = 36 or qrCodeMaxGames
 		/// = 30 with 0 whenever their key is absent.
 		/// </summary>
-		private static int GetIntFromDictionnay(IDictionary<string, string> stringsParameters, string key)
+		private static int GetIntFromDictionary(IDictionary<string, string> stringsParameters, string key)
 		{
-			int.TryParse(GetStringFromDictionnay(stringsParameters, key), out int value);
+			int.TryParse(GetStringFromDictionary(stringsParameters, key), out int value);
 			return value;
 		}
-		private static long GetLongFromDictionnay(IDictionary<string, string> stringsParameters, string key)
+		private static long GetLongFromDictionary(IDictionary<string, string> stringsParameters, string key)
 		{
-			long.TryParse(GetStringFromDictionnay(stringsParameters, key), out long value);
+			long.TryParse(GetStringFromDictionary(stringsParameters, key), out long value);
 			return value;
 		}
-		private static double GetDoubleFromDictionnay(IDictionary<string, string> stringsParameters, string key)
+		private static double GetDoubleFromDictionary(IDictionary<string, string> stringsParameters, string key)
 		{
 			// Read as invariant, so a value such as "1.5" is the same on devices whose locale uses
 			// ',' as the decimal separator.
-			double.TryParse(GetStringFromDictionnay(stringsParameters, key), CultureInfo.InvariantCulture, out double value);
+			double.TryParse(GetStringFromDictionary(stringsParameters, key), CultureInfo.InvariantCulture, out double value);
 			return value;
 		}
-		private static bool GetBoolFromDictionnay(IDictionary<string, string> stringsParameters, string key)
+		private static bool GetBoolFromDictionary(IDictionary<string, string> stringsParameters, string key)
 		{
 			// bool.TryParse accepts only "True" or "False", in any letter case. Values such as "1"
 			// give false, which is why BlockAllAds compares against "1" instead of using this
 			// reader.
-			bool.TryParse(GetStringFromDictionnay(stringsParameters, key), out bool value);
+			bool.TryParse(GetStringFromDictionary(stringsParameters, key), out bool value);
 			return value;
 		}
 		/// <summary>
@@ -650,9 +650,9 @@ namespace TORTEZO.Framework.Base.Cotea
 		/// dictionary. A pair with no '#' throws IndexOutOfRangeException, and a repeated key
 		/// throws ArgumentException; neither is caught here.
 		/// </summary>
-		private Dictionary<string, string> GetDictionnayFromDictionnary(IDictionary<string, string> stringsParameters, string key)
+		private Dictionary<string, string> GetDictionaryFromDictionary(IDictionary<string, string> stringsParameters, string key)
 		{
-			var pairs = GetStringFromDictionnay(stringsParameters, key);
+			var pairs = GetStringFromDictionary(stringsParameters, key);
 			if (pairs != null && pairs.Any())
 			{
 				return pairs.Split(new char[] { '@' })
@@ -744,7 +744,7 @@ namespace TORTEZO.Framework.Base.Cotea
 			{
 				Web.Extension.DefaultUrl = AppParamaters.defaultserver;
 
-				// These links are read without a null check; GetStringFromDictionnay returns an
+				// These links are read without a null check; GetStringFromDictionary returns an
 				// empty string for missing keys, so a missing key cannot make Replace throw.
 				parameters.CategoriesLogosLink = parameters.CategoriesLogosLink.Replace("SERVER", AppParamaters.defaultserver);
 				parameters.TournamentsLogosLink = parameters.TournamentsLogosLink.Replace("SERVER", AppParamaters.defaultserver);
