@@ -26,7 +26,7 @@ namespace TORTEZO.Framework.Base.Cotea
 		{
 			// The comparer treats two days less than 24 hours apart as equal, so the set holds one
 			// entry per calendar day.
-			Dates					= new SortedSet<CoteaDaySchedule>(new CoteaDayScheduleComprarer());
+			Dates					= new SortedSet<CoteaDaySchedule>(new CoteaDayScheduleComparer());
 			LiveMdjsMatch		= new List<CoteaMatchMdjs>();
 		}
 

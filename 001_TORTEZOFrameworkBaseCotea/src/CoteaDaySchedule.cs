@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace TORTEZO.Framework.Base.Cotea
 {
-	internal class CoteaDayScheduleComprarer : IComparer<CoteaDaySchedule>
+	internal class CoteaDayScheduleComparer : IComparer<CoteaDaySchedule>
 	{
 		/// <summary>
 		/// Whole days of difference, truncated toward zero: 23 hours apart returns 0, 36 hours
